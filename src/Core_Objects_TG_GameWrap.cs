@@ -1,0 +1,3 @@
+public partial class Core_Objects_TG_GameWrap
+{
+}

@@ -1,0 +1,16 @@
+using System.IO;
+
+namespace ProtoBuf
+{
+    /// <summary>
+    /// Each Begin call must be paired with its End call on the same stream.
+    /// </summary>
+    public interface IExtension
+    {
+        Stream BeginAppend();
+        void EndAppend(Stream stream, bool commit);
+        Stream BeginQuery();
+        void EndQuery(Stream stream);
+        int GetLength();
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+namespace ProtoBuf
+{
+    /// <summary>
+    /// Values are powers of two and combine: Packed | Required is 3.
+    /// </summary>
+    [Flags]
+    public enum MemberSerializationOptions
+    {
+        None = 0,
+        Packed = 1,
+        Required = 2,
+        AsReference = 4,
+        DynamicType = 8,
+        OverwriteList = 16
+    }
+}
