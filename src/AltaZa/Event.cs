@@ -1,0 +1,9 @@
+namespace AltaZa
+{
+    /// <summary>
+    /// What an EventCallback is handed when an event is raised.
+    /// </summary>
+    public class Event
+    {
+    }
+}

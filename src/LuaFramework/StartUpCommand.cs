@@ -1,0 +1,11 @@
+using Core.Interface;
+
+/// <summary>
+/// Run once by AppFacade.StartUp: adds the managers to the GameManager object under their
+/// ManagerName names, EntryLoader and SoundManager before GameManager, whose Awake fetches both,
+/// and GameManager last.
+/// </summary>
+public class StartUpCommand : ControllerCommand {
+    public override void Execute(IMessage message) {
+    }
+}

@@ -1,0 +1,73 @@
+// Stand-in for the engine's player (not Unity's code): sets the data paths, creates the scene's
+// one object, "GameManager" with LuaFramework.Main, and runs frames at Application.targetFrameRate
+// until the game quits or the given frames or seconds have passed. The log goes to the console.
+//
+//   dotnet run --project stubs/Player [--data DIR] [--persistent DIR] [--frames N] [--seconds S]
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+namespace Player
+{
+    public static class Program
+    {
+        const int DefaultFrameRate = 60;
+
+        public static int Main(string[] args)
+        {
+            string dataPath = "Assets";
+            string persistentDataPath = Path.Combine(Path.GetTempPath(), "GamePersistent");
+            int frames = 0;
+            double seconds = 0;
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                switch (args[i])
+                {
+                    case "--data": dataPath = args[i + 1]; break;
+                    case "--persistent": persistentDataPath = args[i + 1]; break;
+                    case "--frames": frames = int.Parse(args[i + 1]); break;
+                    case "--seconds": seconds = double.Parse(args[i + 1]); break;
+                    default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
+                }
+            }
+            Console.CancelKeyPress += (sender, e) => { e.Cancel = true; Application.Quit(); };
+            Run(dataPath, persistentDataPath, frames, seconds);
+            return 0;
+        }
+
+        /// <summary>
+        /// Plays the game in this process; no limit (0) runs until the game quits.
+        /// </summary>
+        public static void Run(string dataPath, string persistentDataPath, int frames, double seconds)
+        {
+            Application.dataPath = Path.GetFullPath(dataPath).Replace('\\', '/').TrimEnd('/');
+            Application.streamingAssetsPath = Application.dataPath + "/StreamingAssets";
+            Application.persistentDataPath = Path.GetFullPath(persistentDataPath).Replace('\\', '/').TrimEnd('/');
+            Directory.CreateDirectory(Application.persistentDataPath);
+
+            new GameObject("GameManager").AddComponent<LuaFramework.Main>();
+
+            Stopwatch clock = Stopwatch.StartNew();
+            double nextFrame = 0;
+            for (int frame = 0; !PlayerLoop.quitRequested; frame++)
+            {
+                if ((frames > 0 && frame >= frames) || (seconds > 0 && clock.Elapsed.TotalSeconds >= seconds))
+                {
+                    break;
+                }
+                PlayerLoop.RunFrame();
+                int rate = Application.targetFrameRate > 0 ? Application.targetFrameRate : DefaultFrameRate;
+                nextFrame += 1000.0 / rate;
+                double wait = nextFrame - clock.Elapsed.TotalMilliseconds;
+                if (wait > 0)
+                {
+                    Thread.Sleep((int)wait);
+                }
+            }
+            PlayerLoop.Quit();
+            Console.WriteLine("player: stopped after " + Time.frameCount + " frames");
+        }
+    }
+}

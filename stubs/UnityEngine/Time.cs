@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine (not Unity's code): frame time, kept by the PlayerLoop.
+namespace UnityEngine
+{
+    public class Time
+    {
+        public static int frameCount { get; internal set; }
+    }
+}

@@ -1,0 +1,41 @@
+using System.IO;
+using Core.Interface;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class StartTests
+    {
+        class CountCommand : ControllerCommand
+        {
+            public static int runs;
+            public static object body;
+
+            public override void Execute(IMessage message)
+            {
+                runs++;
+                body = message.Body;
+            }
+        }
+
+        [Fact]
+        public void PlayerStartsMainWhichRunsTheStartUpCommandOnceThenFramesGoOn()
+        {
+            AppFacade.Instance.RegisterCommand(NotiConst.START_UP, typeof(CountCommand));
+            int firstFrame = Time.frameCount;
+
+            Player.Program.Run("Assets", Path.Combine(Path.GetTempPath(), "GameTestsPersistent"), 5, 10);
+
+            Assert.Equal(firstFrame + 5, Time.frameCount);
+            Assert.Equal(1, CountCommand.runs);
+            AppFacade.Instance.SendMessageCommand(NotiConst.START_UP);
+            Assert.Equal(1, CountCommand.runs);
+
+            AppFacade.Instance.RegisterCommand("Count", typeof(CountCommand));
+            AppFacade.Instance.SendMessageCommand("Count", 42);
+            Assert.Equal(2, CountCommand.runs);
+            Assert.Equal(42, CountCommand.body);
+        }
+    }
+}
