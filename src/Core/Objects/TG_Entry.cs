@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using System.Xml;
 using System.Xml.Linq;
-using Debugger;
 
 namespace Core.Objects
 {

@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Msg;
-using Worthy;
-using Core.Utils;
 using UnityEngine;
-using Core.Event.Entity;
 
 namespace Core.Objects {
     /// <summary>

@@ -2,16 +2,9 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
-using Common.Utils;
-using Common.ClientConfig;
 
-using Msg.Battle;
 using Msg;
 using Core;
-using CoreEx;
-using Zalvedex.Random;
-using NorveVik.DataStatis.Protocol;
-using Framework.Wrapper;
 
 namespace Core.Objects
 {
@@ -514,9 +507,9 @@ namespace Core.Objects
 
         public void Update(long now)
         {
-            // Relies on enum order: every status from GS_AWin on counts as finished and is never
+            // Relies on enum order: every status from GS_AVictory on counts as finished and is never
             // updated.
-            if (m_Status >= GameStatus.GS_AWin) return;
+            if (m_Status >= GameStatus.GS_AVictory) return;
 
             // A pending move check takes the whole update, and the server checks below wait for
             // the next call.
@@ -553,7 +546,7 @@ namespace Core.Objects
 
                         // A two-player game that has not started within 10 PreTick spans of
                         // creation is started by the server.
-                        if (m_Status == GameStatus.GS_None && now - CreateGameTick > 10 * PreTick)
+                        if (m_Status == GameStatus.GS_PARPER && now - CreateGameTick > 10 * PreTick)
                         {
                             doBeginGame();
                         }
@@ -605,7 +598,7 @@ namespace Core.Objects
 
             if (StageDate.IsTimeLimit && SurplusTime <= 0)
             {
-                if (isFinishDrop && m_Status < Msg.GameStatus.GS_AWin)
+                if (isFinishDrop && m_Status < Msg.GameStatus.GS_AVictory)
                     doFinishGame();
             }
 
@@ -769,7 +762,7 @@ namespace Core.Objects
             }
 
             //使用地雷,火箭,飞机?或者D形道具时，要处理地图表现
-            if (toolsType >= ToolType.TT_HOR && toolsType <= ToolType.TT_PONG)
+            if (toolsType >= ToolType.TT_PONG && toolsType <= ToolType.TT_GOLD)
             {
                 doUsingTools(toolsType, useToolInfo.AIndex);
             }
@@ -829,11 +822,11 @@ namespace Core.Objects
             if (playerId == AplayerId)
             {
                 // The retiring player loses. Any id other than A's is treated as B.
-                m_Status = GameStatus.GS_BWin;
+                m_Status = GameStatus.GS_BVictory;
             }
             else
             {
-                m_Status = GameStatus.GS_AWin;
+                m_Status = GameStatus.GS_AVictory;
             }
 
             // For story type 1, the remaining steps are counted as used and then cleared before
@@ -854,11 +847,11 @@ namespace Core.Objects
         {
             if (playerId == AplayerId)
             {
-                m_Status = GameStatus.GS_AWin;
+                m_Status = GameStatus.GS_AVictory;
             }
             else
             {
-                m_Status = GameStatus.GS_BWin;
+                m_Status = GameStatus.GS_BVictory;
             }
             doFinishGame();
         }
@@ -997,17 +990,17 @@ namespace Core.Objects
 
             if (type == ToolType.TT_HOR)
             {
-                SpecialExplodeHorizonal(centerItem.GetSitPos(), centerItem.GetColorType());
+                SpecialExplodeHorizonal(centerItem.GetSitPos(), centerItem.GetColorType(), GetInfectByPos(centerItem.GetSitPos()));
             }
 
             if (type == ToolType.TT_VER)
             {
-                SpecialExplodeVertical(centerItem.GetSitPos(), centerItem.GetColorType());
+                SpecialExplodeVertical(centerItem.GetSitPos(), centerItem.GetColorType(), GetInfectByPos(centerItem.GetSitPos()));
             }
 
             if (type == ToolType.TT_GOLD)
             {
-                SpecialExplodeCross(centerItem.GetSitPos());
+                SpecialExplodeCross(centerItem.GetSitPos(), GetInfectByPos(centerItem.GetSitPos()), false);
             }
 
             if (type == ToolType.TT_PONG)

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Core.Config;
-using Core.Resource;
-using Core.Table;
 using Msg;
 using UnityEngine;
-using ResourcesManager = Core.Resource.ResourcesManager;
-using Core.Util;
 using Random = System.Random;
 using Newtonsoft.Json;
 

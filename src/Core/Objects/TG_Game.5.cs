@@ -493,7 +493,7 @@ namespace Core.Objects
             if (infect <= 2) //没有传染源
                 infect = GetInfectByIndex(midIndex);
 
-            PlayEffect(midIndex, isSuper ? EffectType.ET_GoldSuper : EffectType.ET_Gold);//播放特效
+            PlayEffect(midIndex, isSuper ? EffectType.ET_SuperBoom : EffectType.ET_Gold);//播放特效
 
             TG_Item midIndexItem = Items.At(midIndex);
             int detonateColor = midIndexItem.GetColorType(); // 获取轰爆触发的颜色

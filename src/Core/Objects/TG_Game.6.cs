@@ -268,19 +268,19 @@ namespace Core.Objects
 
         /// <summary>
         /// Every slot replaced on the board goes through here. The explode path runs only while the
-        /// status is below GS_BRound_Over, so items released after the round ends never count
+        /// status is below GS_AVictory, so items released after the round ends never count
         /// toward task targets. An item type with no branch below throws, so each new TG_Item
         /// subclass needs a matching Release branch.
         /// </summary>
         private void onReleaseItem(ref TG_Item item, bool isExplode = true)
         {
-            if (isExplode && item.BlockId > 0 && m_Status < GameStatus.GS_BRound_Over)
+            if (isExplode && item.BlockId > 0 && m_Status < GameStatus.GS_AVictory)
             {
                 logger.Debug("remove item {0} :{1} type:{2}", item.Index, item.BlockId, item.ItemType);
             }
             // Second-boom items are left out of the task check because they leave the board twice,
             // once on the first blast and once in doCheckSecondBooms.
-            if (isExplode && (!item.IsItemSecondBoom()) && m_Status < GameStatus.GS_BRound_Over) //是否在销毁前执行检查任务
+            if (isExplode && (!item.IsItemSecondBoom()) && m_Status < GameStatus.GS_AVictory) //是否在销毁前执行检查任务
             {
                 DoCheckTaskTarget(item.ExternalId);
             }
@@ -443,7 +443,7 @@ namespace Core.Objects
                 }
                 if (item.IsItemPea())
                 {
-                    handle.OnPlayPeaTween(this, item.BlockId, index, item.ItemType);
+                    handle.OnPlayPeaTween(this, item.BlockId, index, item.ItemType, item.DelayExplode);
                 }
                 else
                 {
@@ -775,7 +775,7 @@ namespace Core.Objects
                     }
                     else
                     {
-                        var toolProp = TG_Prop.Create(lootId, StageDate.IsUsePropInBag);
+                        var toolProp = TG_Prop.Create(lootId, StageDate.IsUsePropInBag, 0);
                         toolProp.AddLocalProp(lootNum);
                         AProps.Add(toolProp.ToolType, toolProp);
                         // isNewProp ends up false exactly when the prop had no entry yet, so its
@@ -791,7 +791,7 @@ namespace Core.Objects
                     }
                     else
                     {
-                        var toolProp = TG_Prop.Create(lootId, StageDate.IsUsePropInBag);
+                        var toolProp = TG_Prop.Create(lootId, StageDate.IsUsePropInBag, 0);
                         toolProp.AddLocalProp(lootNum);
                         BProps.Add(toolProp.ToolType, toolProp);
                         isNewProp = false;
@@ -954,7 +954,7 @@ namespace Core.Objects
 
         private void doCheckMoved()
         {
-            if (m_Status >= GameStatus.GS_BRound_Over)
+            if (m_Status >= GameStatus.GS_AVictory)
             {
                 return;
             }

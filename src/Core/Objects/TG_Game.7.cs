@@ -1,15 +1,12 @@
 namespace Core.Objects
 {
 	using Core;
-	using Core.Formula;
 	using Msg;
 	using Newtonsoft.Json;
-	using PathFinding;
 	using System;
 	using System.Collections.Generic;
 	using System.Diagnostics;
 	using System.Linq;
-	using Utils.Serialize;
 
 
 	public partial class TG_Game

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Core.Store;
 using Msg;
 
 namespace Core.Objects

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Core.Configs;
-using Core.Collections;
 using Msg;
 
 namespace Core.Objects
@@ -149,7 +147,7 @@ namespace Core.Objects
 
         public bool CheckHasCollectTarget()
         {
-            if (StageDate.RuleType != (int)Msg.GameRuleType.GRT_COLLECT)
+            if (StageDate.RuleType != (int)Msg.RuleType.RT_Collect)
                 return true;
 
             if (CheckHasNotAdvanceEndBlock())
@@ -268,7 +266,7 @@ namespace Core.Objects
             var a = aItem as TG_ItemEffect;
             var b = bItem as TG_ItemEffect;
             var endula = (int)a.GetEffectType() + (int)b.GetEffectType();
-            if (endula == 2 * (int)TG_EffectType.TG_EF_BLACK)
+            if (endula == 2 * (int)EffectType.ET_Black)
                 return true;
             return false;
         }
@@ -615,14 +613,14 @@ namespace Core.Objects
             if (StageDate.IsLimitUsePropCount && usedToolTimes >= 1) return false;
             if (m_Status == Msg.GameStatus.GS_ARound)
             {
-                if (GetACanUsePropCount((int)Msg.ToolType.TT_BOOM_ROW) || GetACanUsePropCount((int)Msg.ToolType.TT_BOOM_COLUMN) ||
-                    GetACanUsePropCount((int)Msg.ToolType.TT_BOOM) || GetACanUsePropCount((int)Msg.ToolType.TT_HAMMER))
+                if (GetACanUsePropCount((int)Msg.ToolType.TT_HOR) || GetACanUsePropCount((int)Msg.ToolType.TT_VER) ||
+                    GetACanUsePropCount((int)Msg.ToolType.TT_GOLD) || GetACanUsePropCount((int)Msg.ToolType.TT_PONG))
                     return true;
             }
             if (m_Status == Msg.GameStatus.GS_BRound)
             {
-                if (GetACanUsePropCount((int)Msg.ToolType.TT_BOOM_ROW) || GetACanUsePropCount((int)Msg.ToolType.TT_BOOM_COLUMN) ||
-                    GetACanUsePropCount((int)Msg.ToolType.TT_BOOM) || GetACanUsePropCount((int)Msg.ToolType.TT_HAMMER))
+                if (GetBCanUsePropCount((int)Msg.ToolType.TT_HOR) || GetBCanUsePropCount((int)Msg.ToolType.TT_VER) ||
+                    GetBCanUsePropCount((int)Msg.ToolType.TT_GOLD) || GetBCanUsePropCount((int)Msg.ToolType.TT_PONG))
                     return true;
             }
             return false;
@@ -653,7 +651,7 @@ namespace Core.Objects
         public PbGameLogic HandleDoExchange(long playerId, int aIndex, int bIndex)
         {
             try {
-                if (m_Status == GameStatus.GS_INITIAL)
+                if (m_Status == GameStatus.GS_PARPER)
                 {
                     logger.Error("游戏没有开始");
                     return null;
@@ -694,7 +692,7 @@ namespace Core.Objects
         {
             try
             {
-                if (m_Status == GameStatus.GS_INITIAL)
+                if (m_Status == GameStatus.GS_PARPER)
                 {
                     logger.Warn("游戏没有开始");
                     return null;
@@ -790,7 +788,7 @@ namespace Core.Objects
         public void HandleChooseProp(bool isA)
         {
             try {
-                logger.Debug("player:{0} 准备完毕！");
+                logger.Debug("player:{0} 准备完毕！", isA ? AplayerId : BplayerId);
                 InitChooseProp(isA);
             } catch (Exception e)
             {
@@ -818,7 +816,7 @@ namespace Core.Objects
                     logger.Warn("当前为B回合， 要切换的playerid ：{0} is not Bplayer", playerId);
                     return null;
                 }
-                if (m_Status >= GameStatus.GS_AResult)
+                if (m_Status >= GameStatus.GS_AVictory)
                 {
                     logger.Warn("游戏已经结束！不再计算回合");
                     return null;

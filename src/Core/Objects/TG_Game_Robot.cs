@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text;
 using UnityEngine;
 using Newtonsoft.Json;
-using Debugger;
-using Core.Utils;
 
 namespace Core.Objects
 {

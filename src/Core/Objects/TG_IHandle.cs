@@ -5,7 +5,6 @@ using LuaInterface;
 
 using Msg;
 using Core.Interface;
-using Studio.QualaRo;
 
 namespace Core.Objects
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Msg;
-using Core.Utils;
 using UnityEngine;
 
 namespace Core.Objects {
@@ -558,119 +557,119 @@ namespace Core.Objects {
         /// </summary>
         /// <returns></returns>
         public bool IsItemEffect() {
-            return ItemType == (int)EType.IT_Effect;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_EFFECT;
         }
         /// <summary>
         /// 是否是空
         /// </summary>
         /// <returns></returns>
         public bool IsItemNull() {
-            return ItemType == (int)EType.IT_NULL;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_NULL;
         }
         /// <summary>
         /// 是否是无物品
         /// </summary>
         /// <returns></returns>
         public bool IsItemNone() {
-            return ItemType == (int)EType.IT_None;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_NONE;
         }
         /// <summary>
         /// 是否是礼物
         /// </summary>
         /// <returns></returns>
         public bool IsItemGift() {
-            return ItemType == (int)EType.IT_Gift;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_GIFT;
         }
         /// <summary>
         /// 是否是道具盒
         /// </summary>
         /// <returns></returns>
         public bool IsItemToolBox() {
-            return ItemType == (int)EType.IT_Toy;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_TOOLBOX;
         }
         /// <summary>
         /// 是否是正常物品
         /// </summary>
         /// <returns></returns>
         public bool IsItemNormal() {
-            return ItemType == (int)EType.IT_Table;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_NORMAL;
         }
         /// <summary>
         /// 是否是空物品
         /// </summary>
         /// <returns></returns>
         public bool IsItemBlank() {
-            return ItemType == (int)EType.IT_Blank;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_BLANK;
         }
         /// <summary>
         /// 是否是十字物品
         /// </summary>
         /// <returns></returns>
         public bool IsItemCross() {
-            return ItemType == (int)EType.IT_Cross;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_CROSS;
         }
         /// <summary>
         /// 是否必须生成物品
         /// </summary>
         /// <returns></returns>
         public bool IsItemNust() {
-            return ItemType == (int)EType.IT_NUST;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_NUST;
         }
         /// <summary>
         /// 是否是冰块
         /// </summary>
         /// <returns></returns>
         public bool IsItemIce() {
-            return ItemType == (int)EType.IT_Ice;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_ICE;
         }
         /// <summary>
         /// 是否是流动冰块
         /// </summary>
         /// <returns></returns>
         public bool IsItemFlowIce() {
-            return ItemType == (int)EType.IT_FlowIce;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_FLOWICE;
         }
         /// <summary>
         /// 是否是网块
         /// </summary>
         /// <returns></returns>
         public bool IsItemMesh() {
-            return ItemType == (int)EType.IT_Mesh;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_MESH;
         }
         /// <summary>
         /// 是否是毒粉
         /// </summary>
         /// <returns></returns>
         public bool IsItemVenom() {
-            return ItemType == (int)EType.IT_Poison;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_VENOM;
         }
         /// <summary>
         /// 是否是云块
         /// </summary>
         /// <returns></returns>
         public bool IsItemCloud() {
-            return ItemType == (int)EType.IT_Cloud;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_CLOUD;
         }
         /// <summary>
         /// 是否是感染块
         /// </summary>
         /// <returns></returns>
         public bool IsItemInfect() {
-            return ItemType == (int)EType.IT_Infect;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_INFECT;
         }
         /// <summary>
         /// 是否是栅栏块
         /// </summary>
         /// <returns></returns>
         public bool IsItemRailing() {
-            return ItemType == (int)EType.IT_Railing;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_RAILING;
         }
         /// <summary>
         /// 是否是神奇石头
         /// </summary>
         /// <returns></returns>
         public bool IsItemMagicStone() {
-            return ItemType == (int)EType.IT_MagicStone;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_MAGICSTONE;
         }
 
         /// <summary>
@@ -678,7 +677,7 @@ namespace Core.Objects {
         /// </summary>
         /// <returns></returns>
         public bool IsItemEgg() {
-            return ItemType == (int)EType.IT_Egg;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_EGG;
         }
 
         /// <summary>
@@ -686,11 +685,11 @@ namespace Core.Objects {
         /// </summary>
         /// <returns></returns>
         public bool IsItemGem() {
-            return ItemType == (int)EType.IT_Gem;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_GEM;
         }
 
         public bool IsItemPea() {
-            return ItemType == (int)EType.IT_Pea;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_PEA;
         }
 
         /// <summary>
@@ -698,7 +697,7 @@ namespace Core.Objects {
         /// </summary>
         /// <returns></returns>
         public bool IsItemPeaPit() {
-            return ItemType == (int)EType.IT_Cave;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_PEAPIT;
         }
 
         /// <summary>
@@ -706,7 +705,7 @@ namespace Core.Objects {
         /// </summary>
         /// <returns></returns>
         public bool IsItemDisColor() {
-            return ItemType == (int)EType.IT_DisColor;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_DISCOLOR;
         }
 
         /// <summary>
@@ -732,12 +731,12 @@ namespace Core.Objects {
         }
 
         public bool IsItemBlock() {
-            return ItemType == (int)EType.IT_Gift || ItemType == (int)EType.IT_NUST || ItemType == (int)EType.IT_Toy || ItemType == (int)EType.IT_Egg ||
-                 ItemType == (int)EType.IT_Poison || ItemType == (int)EType.IT_Gem || ItemType == (int)EType.IT_MagicStone || ItemType == (int)EType.IT_Pea;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_GIFT || ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_NUST || ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_TOOLBOX || ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_EGG ||
+                 ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_VENOM || ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_GEM || ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_MAGICSTONE || ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_PEA;
         }
 
         public bool IsCanEnterButton() {
-            return ItemType == (int)EType.IT_Blank || ItemType == (int)EType.IT_Cave || ItemType == (int)EType.IT_Infect;
+            return ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_BLANK || ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_PEAPIT || ItemType == (int)TG_Item_Type.TG_ITEM_TYPE_INFECT;
         }
 
         public bool IsCanAroundDetonate() {

@@ -196,7 +196,7 @@ namespace Core.Objects
             }
             else if (EffectType == Msg.EffectType.ET_Gold && !IsEffectAlreadyExplode)
             {
-                Game.DoExplode(this, true, SecondBoomSuper ? Msg.EffectType.ET_SuperGoldBomb : Msg.EffectType.ET_Gold);
+                Game.DoExplode(this, true, SecondBoomSuper ? Msg.EffectType.ET_SuperBoom : Msg.EffectType.ET_Gold);
             }
             else
             {
