@@ -401,9 +401,9 @@ namespace Core.Objects
             // 时间关卡不计算步数
             if (pbStage.IsTimeLimit)
             {
-                // In a time-limited stage the step limit is switched off on the passed-in message
-                // itself. The caller's object is modified.
-                pbStage.IsStepLimit = false;
+                // In a time-limited stage the step limit is switched off on the stage the rules
+                // read.
+                StageDate.IsStepLimit = false;
             }
 
             // Caterpillars are created here without a game. initGameData later attaches this game
