@@ -233,5 +233,30 @@ namespace Game.Tests
             Assert.Equal(3, copy.Belts[0].Bodies.Count);
             Assert.Equal("author", copy.Author.Name);
         }
+
+        [Fact]
+        public void TheEditorChangesAStageByItsRules()
+        {
+            TG_Stage stage = TG_Stage.Create();
+            stage.InitTest();
+            stage.AddPropChestProp(30, 7, 2);
+            stage.AddCaterpillar(10, 11, 12);
+            stage.AddCaterpillar(2, 11, 20);
+            stage.Blocks[10].Id3 = stage.Blocks[11].Id3 = stage.Blocks[12].Id3 = 3031;
+            stage.TempSJ_Targets1.Add(new TG_TaskTarget { Target = 8001, Num = 1 });
+            stage.TempXC_Targets1.Add(new TG_TaskTarget { Target = 2001, Num = 9 });
+            stage.RuleType = (int)RuleType.RT_Collect;
+
+            stage.SetTheTargets();
+
+            Assert.Equal(7, stage.GetPropChest(30).PropIds[0]);
+            Assert.Single(stage.Caterpillars);
+            Assert.True(stage.CaterpillarIsHidden(11));
+            Assert.Equal(8001, stage.Targets1[0].Target);
+            Assert.Equal(0, stage.ResetItemNum(1, 3));
+            Assert.Equal(3, stage.ResetItemNum(1, 4));
+            TG_Stage.Release(ref stage);
+            Assert.Null(stage);
+        }
 }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using LuaInterface;
 using Msg;
 
 namespace Core.Objects
@@ -368,12 +369,7 @@ namespace Core.Objects
             ALimitTargets2.Clear();
             BLimitTargets2.Clear();
             DropModels.Clear();
-            for (int i = 0; i < Belts.Count; i++)
-            {
-                TG_Belt belt = Belts[i];
-                TG_Belt.Release(ref belt);
-            }
-            Belts.Clear();
+            ClearBelts();
         }
 
         public int GetColorNumElementNum()
@@ -393,5 +389,540 @@ namespace Core.Objects
         {
             eggsList.Add(id);
         }
-    }
+    
+        public void AddBelts(TG_Belt belt)
+        {
+            Belts.Add(belt);
+        }
+
+        public void ClearBelts()
+        {
+            for (int i = 0; i < Belts.Count; i++)
+            {
+                TG_Belt belt = Belts[i];
+                TG_Belt.Release(ref belt);
+            }
+            Belts.Clear();
+        }
+
+        public bool GetIsSyncCollectTarget()
+        {
+            return IsSyncCollectTarget;
+        }
+
+        // 基础颜色, 每种只记一次
+        public void AddColorNumElement(int color)
+        {
+            if (!SetColorNumElement.Contains(color))
+                SetColorNumElement.Add(color);
+        }
+
+        public bool GetIsConditionLimit()
+        {
+            return IsConditionLimit;
+        }
+
+        #region 任务目标 (isA: Targets1, else Targets2)
+
+        List<TG_TaskTarget> targetsOf(bool isA)
+        {
+            return isA ? Targets1 : Targets2;
+        }
+
+        public void SetTargetsNum(bool isA, int target, int num)
+        {
+            TG_TaskTarget task = targetsOf(isA).FirstOrDefault(t => t.Target == target);
+            if (task != null)
+                task.Num = num;
+        }
+
+        public void AddOneElement(bool isA, int target)
+        {
+            if (!targetsOf(isA).Any(t => t.Target == target))
+                targetsOf(isA).Add(new TG_TaskTarget { Target = target });
+        }
+
+        public void DellOneElement(bool isA, int target)
+        {
+            targetsOf(isA).RemoveAll(t => t.Target == target);
+        }
+
+        public void ChangeStageTargetElement(bool isA, int oldTarget, int newTarget)
+        {
+            TG_TaskTarget task = targetsOf(isA).FirstOrDefault(t => t.Target == oldTarget);
+            if (task != null)
+                task.Target = newTarget;
+        }
+
+        /// <summary>
+        /// The editor keeps the goals of each rule apart: collect (RuleType 1) in the SJ lists,
+        /// clearing in the XC lists. This puts the current rule's goals in place.
+        /// </summary>
+        public void SetTheTargets()
+        {
+            bool collect = RuleType == (int)Msg.RuleType.RT_Collect;
+            InitTargets();
+            Targets1.AddRange(collect ? TempSJ_Targets1 : TempXC_Targets1);
+            Targets2.AddRange(collect ? TempSJ_Targets2 : TempXC_Targets2);
+        }
+
+        public void InitTargets()
+        {
+            Targets1.Clear();
+            Targets2.Clear();
+        }
+
+        public void InitTempTargets()
+        {
+            TempXC_Targets1.Clear();
+            TempSJ_Targets1.Clear();
+            TempXC_Targets2.Clear();
+            TempSJ_Targets2.Clear();
+        }
+
+        public List<TG_TaskTarget> GetALimitTargets()
+        {
+            return ALimitTargets1.Concat(ALimitTargets2).ToList();
+        }
+
+        public List<TG_TaskTarget> GetBLimitTargets()
+        {
+            return BLimitTargets1.Concat(BLimitTargets2).ToList();
+        }
+
+        public void ChangeFailLimit1Target(bool isA, int oldTarget, int newTarget)
+        {
+            changeLimitTarget(isA ? ALimitTargets1 : BLimitTargets1, oldTarget, newTarget);
+        }
+
+        public void DeleteFailLimit1Target(bool isA, int target)
+        {
+            (isA ? ALimitTargets1 : BLimitTargets1).RemoveAll(t => t.Target == target);
+        }
+
+        public void ChangeFailLimit2Target(bool isA, int oldTarget, int newTarget)
+        {
+            changeLimitTarget(isA ? ALimitTargets2 : BLimitTargets2, oldTarget, newTarget);
+        }
+
+        public void DeleteFailLimit2Target(bool isA, int target)
+        {
+            (isA ? ALimitTargets2 : BLimitTargets2).RemoveAll(t => t.Target == target);
+        }
+
+        // 没有旧目标时新加一个
+        static void changeLimitTarget(List<TG_TaskTarget> targets, int oldTarget, int newTarget)
+        {
+            TG_TaskTarget task = targets.FirstOrDefault(t => t.Target == oldTarget);
+            if (task != null)
+                task.Target = newTarget;
+            else
+                targets.Add(new TG_TaskTarget { Target = newTarget });
+        }
+
+        #endregion
+
+        #region 道具 (prop id -> 本局可用数量)
+
+        public void AddItem(int id, int num)
+        {
+            Items[id] = num;
+        }
+
+        public int GetItemNum(int id)
+        {
+            int num;
+            return Items.TryGetValue(id, out num) ? num : 0;
+        }
+
+        /// <summary>
+        /// Sets the number and gives back the one it replaced.
+        /// </summary>
+        public int ResetItemNum(int id, int num)
+        {
+            int old = GetItemNum(id);
+            Items[id] = num;
+            return old;
+        }
+
+        public void ItemsClear()
+        {
+            Items.Clear();
+        }
+
+        public List<int> GetItemsID()
+        {
+            return Items.Keys.ToList();
+        }
+
+        public bool IsHaveProp(int id)
+        {
+            return Items.ContainsKey(id);
+        }
+
+        public int GetPropsNum()
+        {
+            return Items.Count;
+        }
+
+        #endregion
+
+        #region 道具箱 (by board index)
+
+        public PropChest AddPropChest(int idx)
+        {
+            PropChest chest = GetPropChest(idx);
+            if (chest == null)
+            {
+                chest = new PropChest(idx);
+                PropChests.Add(chest);
+            }
+            return chest;
+        }
+
+        public void ClearProp(int idx)
+        {
+            PropChest chest = GetPropChest(idx);
+            if (chest != null)
+                chest.ClearProps();
+        }
+
+        public void RemovePropChest(int idx)
+        {
+            PropChests.RemoveAll(chest => chest.Idx == idx);
+        }
+
+        public void AddPropChestProp(int idx, int id, int num)
+        {
+            AddPropChest(idx).AddProp(id, num);
+        }
+
+        public void RemovePropChestProp(int idx, int id)
+        {
+            PropChest chest = GetPropChest(idx);
+            if (chest != null)
+                chest.RemoveProp(id);
+        }
+
+        public void SetPropChestHitTimes(int idx, int hitTimes)
+        {
+            AddPropChest(idx).SetHitTimes(hitTimes);
+        }
+
+        public void SetPropChestGetPropMode(int idx, bool isRandom)
+        {
+            AddPropChest(idx).SetGetByRamdomState(isRandom);
+        }
+
+        #endregion
+
+        #region 作者
+
+        public string GetAutherName()
+        {
+            return Author == null ? string.Empty : Author.Name;
+        }
+
+        public string GetAutherPortrait()
+        {
+            return Author == null ? string.Empty : Author.Avatar;
+        }
+
+        public long GetAutherId()
+        {
+            return Author == null ? 0 : Author.Id;
+        }
+
+        #endregion
+
+        #region 元素皮肤 (ItemMotifs: the stage's, DefaultItemMotifs: the defaults)
+
+        /// <summary>
+        /// The stage uses the default skins when none of its own differs from the default.
+        /// </summary>
+        public bool IsDefaultItemMotif()
+        {
+            IsDefaultMotif = ItemMotifs.All(m => m.Texture == getTexture(DefaultItemMotifs, m.Id));
+            return IsDefaultMotif;
+        }
+
+        public void AddItemMotif(int id, string texture)
+        {
+            setTexture(ItemMotifs, id, texture);
+        }
+
+        public void AddDefaultItemMotif(int id, string texture)
+        {
+            setTexture(DefaultItemMotifs, id, texture);
+        }
+
+        public void UpdateItemMotif(int id, string texture)
+        {
+            TG_ItemMotif motif = ItemMotifs.FirstOrDefault(m => m.Id == id);
+            if (motif != null)
+                motif.Texture = texture;
+        }
+
+        public bool IsSetedTheAtlas(string texture)
+        {
+            return ItemMotifs.Any(m => m.Texture == texture);
+        }
+
+        public string GetItemMotif(int id)
+        {
+            return getTexture(ItemMotifs, id);
+        }
+
+        public void ResetTheItemMotifTexture(int id)
+        {
+            string texture = getTexture(DefaultItemMotifs, id);
+            if (texture == null)
+                ItemMotifs.RemoveAll(m => m.Id == id);
+            else
+                setTexture(ItemMotifs, id, texture);
+        }
+
+        public List<string> GetDefauleMotif()
+        {
+            return DefaultItemMotifs.Select(m => m.Texture).ToList();
+        }
+
+        public void ClearAllItemsMotif()
+        {
+            ItemMotifs.Clear();
+        }
+
+        public List<string> GetItemMotifs()
+        {
+            return ItemMotifs.Select(m => m.Texture).ToList();
+        }
+
+        /// <summary>
+        /// The skin each listed element shows: the stage's own, else the default.
+        /// </summary>
+        public List<string> GetAtlasTexture(LuaTable ids)
+        {
+            List<string> textures = new List<string>();
+            for (int i = 1; i <= ids.Length; i++)
+            {
+                int id = System.Convert.ToInt32(ids[i]);
+                textures.Add(GetItemMotif(id) ?? getTexture(DefaultItemMotifs, id));
+            }
+            return textures;
+        }
+
+        public List<string> GetCurrItemMotifs()
+        {
+            return DefaultItemMotifs.Select(m => GetItemMotif(m.Id) ?? m.Texture).ToList();
+        }
+
+        public void AddItemMotifTexture(string texture)
+        {
+            if (!MotifTextures.Contains(texture))
+                MotifTextures.Add(texture);
+        }
+
+        public List<string> GetMotifTextures()
+        {
+            return MotifTextures;
+        }
+
+        static string getTexture(List<TG_ItemMotif> motifs, int id)
+        {
+            TG_ItemMotif motif = motifs.FirstOrDefault(m => m.Id == id);
+            return motif == null ? null : motif.Texture;
+        }
+
+        static void setTexture(List<TG_ItemMotif> motifs, int id, string texture)
+        {
+            TG_ItemMotif motif = motifs.FirstOrDefault(m => m.Id == id);
+            if (motif == null)
+                motifs.Add(new TG_ItemMotif { Id = id, Texture = texture });
+            else
+                motif.Texture = texture;
+        }
+
+        #endregion
+
+        #region 格子
+
+        /// <summary>
+        /// An empty 9x9 board to try the editor on.
+        /// </summary>
+        public bool InitTest()
+        {
+            Blocks.Clear();
+            ChangeBlocksLengh(81);
+            return true;
+        }
+
+        public void RemoveAggsList(int id)
+        {
+            eggsList.Remove(id);
+        }
+
+        public int GetThelayerIdEggsCount(int id)
+        {
+            return eggsList.Count(e => e == id);
+        }
+
+        // 格子数变多时补空格, 变少时从尾部去掉
+        public void ChangeBlocksLengh(int length)
+        {
+            while (Blocks.Count < length)
+                Blocks.Add(new Block());
+            if (Blocks.Count > length)
+                Blocks.RemoveRange(length, Blocks.Count - length);
+        }
+
+        public bool IsHaveInBlocak_Id1(int id)
+        {
+            return Blocks.Any(b => b.Id1 == id);
+        }
+
+        public bool IsHadLayerIdInBlocks(int id)
+        {
+            return Blocks.Any(b => b.Id1 == id || b.Id2 == id || b.Id3 == id || b.Id4 == id || b.Id5 == id || b.Id6 == id || b.Id7 == id);
+        }
+
+        public bool IsHadLayerIdInDropBlocks(int id)
+        {
+            return DropBlocks.Any(d => d.DropIds.Contains(id));
+        }
+
+        // 颜色是id的个位
+        public bool IsSameColorElement(int aId, int bId)
+        {
+            return GetColor(aId) == GetColor(bId);
+        }
+
+        public int GetColor(int id)
+        {
+            return id % 10;
+        }
+
+        public void ChangeDropModelState(int col, int model)
+        {
+            while (DropModels.Count <= col)
+                DropModels.Add(DropModel ? 1 : 0);
+            DropModels[col] = model;
+        }
+
+        #endregion
+
+        #region 滚屏目标: Set* starts a new goal, Add*List adds a task to the last one
+
+        public void SetARollTargets()
+        {
+            ARollTargets.Add(new TG_RollTarget().Create());
+        }
+
+        public void SetBRollTargets()
+        {
+            BRollTargets.Add(new TG_RollTarget().Create());
+        }
+
+        public void SetAutoRollTargets()
+        {
+            AutoRollTargets.Add(new TG_RollTarget().Create());
+        }
+
+        public void AddRollATargetsList(int target, int num)
+        {
+            addRollTask(ARollTargets, target, num);
+        }
+
+        public void AddRollBTargetsList(int target, int num)
+        {
+            addRollTask(BRollTargets, target, num);
+        }
+
+        public void AddRollAutoTargetsList(int target, int num)
+        {
+            addRollTask(AutoRollTargets, target, num);
+        }
+
+        /// <summary>
+        /// Sets the last goal of the list Type names: 1 A's, 2 B's, any other the automatic ones.
+        /// </summary>
+        public void AddTG_RollTargetToList(int type, int serchRow, int rollNum, bool isTargetAdd)
+        {
+            List<TG_RollTarget> targets = type == 1 ? ARollTargets : type == 2 ? BRollTargets : AutoRollTargets;
+            if (targets.Count == 0)
+                targets.Add(new TG_RollTarget().Create());
+            TG_RollTarget roll = targets[targets.Count - 1];
+            roll.Type = type;
+            roll.SerchRow = serchRow;
+            roll.RollNum = rollNum;
+            roll.IsTargetAdd = isTargetAdd;
+        }
+
+        static void addRollTask(List<TG_RollTarget> targets, int target, int num)
+        {
+            if (targets.Count == 0)
+                targets.Add(new TG_RollTarget().Create());
+            targets[targets.Count - 1].Targets.Add(new TG_TaskTarget { Target = target, Num = num });
+        }
+
+        #endregion
+
+        #region 毛毛虫 (by its centre cell)
+
+        public void AddCaterpillar(int body1, int body2, int body3)
+        {
+            addCaterpillar(new[] { body1, body2, body3 });
+        }
+
+        public void AddCaterpillar(int body1, int body2, int body3, int body4, int body5)
+        {
+            addCaterpillar(new[] { body1, body2, body3, body4, body5 });
+        }
+
+        void addCaterpillar(int[] body)
+        {
+            TG_Caterpillar caterpillar = TG_Caterpillar.Create(null);
+            caterpillar.SetBody(body);
+            if (Caterpillars.Any(c => c.Center == caterpillar.Center))
+                TG_Caterpillar.Release(ref caterpillar);
+            else
+                Caterpillars.Add(caterpillar);
+        }
+
+        public List<int> GetCaterpillarBody(int center)
+        {
+            TG_Caterpillar caterpillar = Caterpillars.FirstOrDefault(c => c.Center == center);
+            return caterpillar == null ? null : caterpillar.Body;
+        }
+
+        public void RemoveCaterpillar(int center)
+        {
+            TG_Caterpillar caterpillar = Caterpillars.FirstOrDefault(c => c.Center == center);
+            if (caterpillar != null)
+            {
+                Caterpillars.Remove(caterpillar);
+                TG_Caterpillar.Release(ref caterpillar);
+            }
+        }
+
+        public bool ExistCaterpillarBody(int index)
+        {
+            return Caterpillars.Any(c => c.Body.Contains(index));
+        }
+
+        /// <summary>
+        /// Hidden while ice covers every cell of it, as the game only catches it once uncovered.
+        /// </summary>
+        public bool CaterpillarIsHidden(int center)
+        {
+            List<int> body = GetCaterpillarBody(center);
+            return body != null && body.All(i => i < Blocks.Count && Blocks[i].Id3 > 0);
+        }
+
+        public bool IsCaterpillarCenter(int index)
+        {
+            return Caterpillars.Any(c => c.Center == index);
+        }
+
+        #endregion
+}
 }
