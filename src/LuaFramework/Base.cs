@@ -1,10 +1,12 @@
 using UnityEngine;
+using LuaFramework;
 
 /// <summary>
 /// Shortcuts from a behaviour to the facade and to the managers it holds.
 /// </summary>
 public class Base : MonoBehaviour {
     private AppFacade m_Facade;
+    private LuaManager m_LuaMgr;
 
     protected AppFacade facade {
         get {
@@ -12,6 +14,15 @@ public class Base : MonoBehaviour {
                 m_Facade = AppFacade.Instance;
             }
             return m_Facade;
+        }
+    }
+
+    protected LuaManager LuaManager {
+        get {
+            if (m_LuaMgr == null) {
+                m_LuaMgr = facade.GetManager<LuaManager>(ManagerName.Lua);
+            }
+            return m_LuaMgr;
         }
     }
 }

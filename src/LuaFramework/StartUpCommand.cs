@@ -1,4 +1,5 @@
 using Core.Interface;
+using LuaFramework;
 
 /// <summary>
 /// Run once by AppFacade.StartUp: adds the managers to the GameManager object under their
@@ -7,5 +8,6 @@ using Core.Interface;
 /// </summary>
 public class StartUpCommand : ControllerCommand {
     public override void Execute(IMessage message) {
+        AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
     }
 }

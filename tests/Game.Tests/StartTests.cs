@@ -20,21 +20,19 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PlayerStartsMainWhichRunsTheStartUpCommandOnceThenFramesGoOn()
+        public void PlayerStartsMainWhichRunsTheStartUpCommandThenFramesGoOn()
         {
-            AppFacade.Instance.RegisterCommand(NotiConst.START_UP, typeof(CountCommand));
             int firstFrame = Time.frameCount;
 
             Player.Program.Run("Assets", Path.Combine(Path.GetTempPath(), "GameTestsPersistent"), 5, 10);
 
             Assert.Equal(firstFrame + 5, Time.frameCount);
-            Assert.Equal(1, CountCommand.runs);
-            AppFacade.Instance.SendMessageCommand(NotiConst.START_UP);
-            Assert.Equal(1, CountCommand.runs);
+            Assert.NotNull(AppFacade.Instance.GetManager<LuaFramework.LuaManager>(LuaFramework.ManagerName.Lua));
 
             AppFacade.Instance.RegisterCommand("Count", typeof(CountCommand));
             AppFacade.Instance.SendMessageCommand("Count", 42);
-            Assert.Equal(2, CountCommand.runs);
+            AppFacade.Instance.SendMessageCommand(NotiConst.START_UP);
+            Assert.Equal(1, CountCommand.runs);
             Assert.Equal(42, CountCommand.body);
         }
     }

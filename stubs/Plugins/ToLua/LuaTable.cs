@@ -1,18 +1,37 @@
-// Stand-in for ToLua's runtime (not its code), on KeraLua's Lua 5.4: a Lua table that C# holds
-// by a reference in the Lua registry.
+// Stand-in for ToLua's runtime (not its code), on KeraLua's Lua 5.4: Lua tables and functions that
+// C# holds by a reference in the Lua registry.
+using System;
+using System.Collections.Generic;
 using KeraLua;
 
 namespace LuaInterface
 {
-    public class LuaTable
+    public abstract class LuaBaseRef : IDisposable
     {
-        readonly Lua L;
+        protected readonly Lua L;
         readonly int reference;
 
-        public LuaTable(Lua L, int reference)
+        protected LuaBaseRef(Lua L, int reference)
         {
             this.L = L;
             this.reference = reference;
+        }
+
+        internal void Push(Lua lua)
+        {
+            lua.RawGetInteger(LuaRegistry.Index, reference);
+        }
+
+        public void Dispose()
+        {
+            L.Unref(LuaRegistry.Index, reference);
+        }
+    }
+
+    public class LuaTable : LuaBaseRef
+    {
+        public LuaTable(Lua L, int reference) : base(L, reference)
+        {
         }
 
         /// <summary>
@@ -22,8 +41,8 @@ namespace LuaInterface
         {
             get
             {
-                L.RawGetInteger(LuaRegistry.Index, reference);
-                int length = (int)L.RawLen(-1);
+                Push(L);
+                int length = L.RawLen(-1);
                 L.Pop(1);
                 return length;
             }
@@ -33,34 +52,62 @@ namespace LuaInterface
         {
             get
             {
-                L.RawGetInteger(LuaRegistry.Index, reference);
+                Push(L);
                 L.RawGetInteger(-1, key);
-                object value = ToObject(L, -1);
-                L.Pop(2);
-                return value;
+                return PopValue();
             }
         }
 
-        /// <summary>
-        /// The Lua value at this stack index as C#: nil is null, numbers are double, a table is a
-        /// LuaTable.
-        /// </summary>
-        public static object ToObject(Lua L, int index)
+        public object this[string key]
         {
-            switch (L.Type(index))
+            get
             {
-                case LuaType.Boolean:
-                    return L.ToBoolean(index);
-                case LuaType.Number:
-                    return L.ToNumber(index);
-                case LuaType.String:
-                    return L.ToString(index, false);
-                case LuaType.Table:
-                    L.PushCopy(index);
-                    return new LuaTable(L, L.Ref(LuaRegistry.Index));
-                default:
-                    return null;
+                Push(L);
+                L.PushString(key);
+                L.RawGet(-2);
+                return PopValue();
             }
+        }
+
+        object PopValue()
+        {
+            object value = ToLua.ToObject(L.Handle, -1);
+            L.Pop(2);
+            return value;
+        }
+    }
+
+    public class LuaFunction : LuaBaseRef
+    {
+        public LuaFunction(Lua L, int reference) : base(L, reference)
+        {
+        }
+
+        /// <summary>
+        /// Calls the function in protected mode and gives back all it returned; a Lua error comes
+        /// out as a LuaException.
+        /// </summary>
+        public object[] Call(params object[] args)
+        {
+            int top = L.GetTop();
+            Push(L);
+            if (args != null)
+            {
+                foreach (object arg in args)
+                    ToLua.Push(L.Handle, arg);
+            }
+            LuaStatus status = L.PCall(args == null ? 0 : args.Length, -1, 0);
+            if (status != LuaStatus.OK)
+            {
+                string message = L.ToString(-1, false);
+                L.SetTop(top);
+                throw new LuaException(message);
+            }
+            List<object> results = new List<object>();
+            for (int i = top + 1; i <= L.GetTop(); i++)
+                results.Add(ToLua.ToObject(L.Handle, i));
+            L.SetTop(top);
+            return results.ToArray();
         }
     }
 }

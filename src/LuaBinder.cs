@@ -1,0 +1,33 @@
+using System;
+using LuaInterface;
+
+public static class LuaBinder
+{
+	/// <summary>
+	/// Registers every wrapped class inside the module its namespace names.
+	/// </summary>
+	public static void Bind(LuaState L)
+	{
+		L.BeginModule(null);
+		CheckNetQualityWrap.Register(L);
+		L.BeginModule("Core");
+		L.BeginModule("Objects");
+		Core_Objects_BeltMoveInfoWrap.Register(L);
+		Core_Objects_TG_BeltWrap.Register(L);
+		Core_Objects_TG_CaterpillarWrap.Register(L);
+		Core_Objects_TG_CreatorWrap.Register(L);
+		Core_Objects_TG_GameWrap.Register(L);
+		Core_Objects_TG_ItemBirdWrap.Register(L);
+		Core_Objects_TG_PropWrap.Register(L);
+		Core_Objects_TG_StageWrap.Register(L);
+		L.EndModule();
+		L.EndModule();
+		L.BeginModule("UnityEngine");
+		UnityEngine_AnimationBlendModeWrap.Register(L);
+		L.EndModule();
+		L.BeginModule("ViewDataInfo");
+		ViewDataInfo_PbTGStoryInfoWrap.Register(L);
+		L.EndModule();
+		L.EndModule();
+	}
+}

@@ -1,0 +1,70 @@
+// Stand-in for the Unity engine (not Unity's code): an asset bundle. A .unity3d file here is a zip
+// archive with one entry per asset, named by the asset's file name; an asset is found by that name
+// with or without its extension. A text entry (.txt .xml .lua .bytes .json) loads as a TextAsset.
+using System;
+using System.IO;
+using System.IO.Compression;
+
+namespace UnityEngine
+{
+    public class AssetBundle : Object
+    {
+        static readonly string[] TextExtensions = { ".txt", ".xml", ".lua", ".bytes", ".json" };
+
+        ZipArchive archive;
+
+        public static AssetBundle CreateFromFile(string path)
+        {
+            return File.Exists(path) ? CreateFromMemoryImmediate(File.ReadAllBytes(path)) : null;
+        }
+
+        public static AssetBundle CreateFromMemoryImmediate(byte[] binary)
+        {
+            try
+            {
+                return new AssetBundle { archive = new ZipArchive(new MemoryStream(binary), ZipArchiveMode.Read) };
+            }
+            catch (InvalidDataException)
+            {
+                return null;
+            }
+        }
+
+        public Object Load(string name)
+        {
+            return Load(name, typeof(Object));
+        }
+
+        /// <summary>
+        /// The asset of this name, or null when the bundle has none of that name and type.
+        /// </summary>
+        public Object Load(string name, Type type)
+        {
+            foreach (ZipArchiveEntry entry in archive.Entries)
+            {
+                string extension = Path.GetExtension(entry.Name);
+                if (entry.Name != name && entry.Name != name + extension)
+                    continue;
+                Object asset = null;
+                if (Array.IndexOf(TextExtensions, extension.ToLowerInvariant()) >= 0)
+                {
+                    MemoryStream bytes = new MemoryStream();
+                    using (Stream stream = entry.Open())
+                        stream.CopyTo(bytes);
+                    asset = new TextAsset(bytes.ToArray());
+                }
+                if (asset != null && type.IsInstanceOfType(asset))
+                {
+                    asset.name = name;
+                    return asset;
+                }
+            }
+            return null;
+        }
+
+        public void Unload(bool unloadAllLoadedObjects)
+        {
+            archive.Dispose();
+        }
+    }
+}
