@@ -22,6 +22,11 @@ public static class LuaBinder
 		Core_Objects_TG_StageWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
+		L.BeginModule("LuaFramework");
+		LuaFramework_ByteBufferWrap.Register(L);
+		LuaFramework_LuaHelperWrap.Register(L);
+		LuaFramework_NetworkManagerWrap.Register(L);
+		L.EndModule();
 		L.BeginModule("UnityEngine");
 		UnityEngine_AnimationBlendModeWrap.Register(L);
 		L.EndModule();

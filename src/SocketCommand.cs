@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LuaFramework;
+using Core.Interface;
 
 public class SocketCommand : ControllerCommand {
 

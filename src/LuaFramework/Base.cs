@@ -7,6 +7,7 @@ using LuaFramework;
 public class Base : MonoBehaviour {
     private AppFacade m_Facade;
     private LuaManager m_LuaMgr;
+    private NetworkManager m_NetMgr;
 
     protected AppFacade facade {
         get {
@@ -23,6 +24,15 @@ public class Base : MonoBehaviour {
                 m_LuaMgr = facade.GetManager<LuaManager>(ManagerName.Lua);
             }
             return m_LuaMgr;
+        }
+    }
+
+    protected NetworkManager NetManager {
+        get {
+            if (m_NetMgr == null) {
+                m_NetMgr = facade.GetManager<NetworkManager>(ManagerName.Network);
+            }
+            return m_NetMgr;
         }
     }
 }

@@ -213,7 +213,7 @@ namespace LuaFramework {
                 mSendMsgTime = Time.time;
                 Msg.NcAddStage pb = new Msg.NcAddStage();
                 pb.Stage = stage.ToPb();
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcAddStageId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_AddStage), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -225,7 +225,7 @@ namespace LuaFramework {
                 mSendMsgTime = Time.time;
                 Msg.NcUpdateStage pb = new Msg.NcUpdateStage();
                 pb.Stage = stage.ToPb();
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcUpdateStageId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_UpdateStage), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -246,7 +246,7 @@ namespace LuaFramework {
                 pb.StageCount = stageCount;
                 pb.TargetNum = targetNum;
                 pb.Props.AddRange(propList);
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcStoryShopBattleId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_StoryShopBattle), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -267,7 +267,7 @@ namespace LuaFramework {
                     long id = long.Parse(Convert.ToString(stageIds[i]));
                     pb.StageIds.Add(id);
                 }
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcAddStageToLabelId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_AddStageToLabel), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -282,7 +282,7 @@ namespace LuaFramework {
                 mSendMsgTime = Time.time;
                 Msg.NcAddMotif pb = new Msg.NcAddMotif();
                 pb.PbMotif = tgMotif.ToPb();
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcAddMotifId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_AddMotif), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -296,7 +296,7 @@ namespace LuaFramework {
                 mSendMsgTime = Time.time;
                 Msg.NcUpdateMotif pb = new Msg.NcUpdateMotif();
                 pb.PbMotif = tgMotif.ToPb();
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcUpdateMotifId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_UpdateMotif), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -310,7 +310,7 @@ namespace LuaFramework {
                 mSendMsgTime = Time.time;
                 Msg.NcSubmitMotif pb = new Msg.NcSubmitMotif();
                 pb.Motif = tgMotif.ToPb();
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcSubmitMotifId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_SubmitMotif), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -324,7 +324,7 @@ namespace LuaFramework {
                 mSendMsgTime = Time.time;
                 Msg.NcUpdateMotifGroup pb = new Msg.NcUpdateMotifGroup();
                 pb.Group = motifGroup.ToPb();
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcUpdateMotifGroupId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_UpdateMotifGroup), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -341,7 +341,7 @@ namespace LuaFramework {
                 // StageCount is overwritten after conversion with the number of stages in
                 // DoStageInThisStory.
                 pb.Strory.StageCount = story.DoStageInThisStory.Count;
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcSaveStoryId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_SaveStory), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -355,7 +355,7 @@ namespace LuaFramework {
                 mSendMsgTime = Time.time;
                 Msg.NcSubmitPkStory pb = new Msg.NcSubmitPkStory();
                 pb.Strory = story.ToPbStory(story);
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcSubmitPkStoryId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_SubmitPkStory), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -370,7 +370,7 @@ namespace LuaFramework {
                 Msg.NcSubmitStory pb = new Msg.NcSubmitStory();
                 pb.Strory = story.ToPbStory(story);
                 pb.Strory.StageCount = story.DoStageInThisStory.Count;
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcSubmitStoryId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_SubmitStory), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -384,7 +384,7 @@ namespace LuaFramework {
                 mSendMsgTime = Time.time;
                 Msg.NcSaveStoryRecord pb = new Msg.NcSaveStoryRecord();
                 pb.Record = story.ToPbStoryRecord();
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcSaveStoryRecordId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_SaveStoryRecord), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -416,7 +416,7 @@ namespace LuaFramework {
                 pb.IsElementLimit2 = story.IsElementLimit2;
                 pb.StoryType = storyType;
 
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcInitMyStageConditionLimitId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_InitMyStageWithCondition), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }
@@ -444,7 +444,7 @@ namespace LuaFramework {
                 pb.IsElementLimit2 = story.IsElementLimit2;
                 pb.StoryType = storyType;
 
-                GameApplication.Instance.SendPacket(((int) Msg.MsgId.NcInitMyStageLabelConditionLimitId), pb);
+                GameApplication.Instance.SendPacket(((int) Msg.MsgId.N_InitMyStageLabelWithCondition), pb);
             } catch (Exception e) {
                 ACTDebug.LogException(e);
             }

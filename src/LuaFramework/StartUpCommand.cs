@@ -2,12 +2,14 @@ using Core.Interface;
 using LuaFramework;
 
 /// <summary>
-/// Run once by AppFacade.StartUp: adds the managers to the GameManager object under their
+/// Run once by AppFacade.StartUp: sends socket packets to SocketCommand, and adds the managers to the GameManager object under their
 /// ManagerName names, EntryLoader and SoundManager before GameManager, whose Awake fetches both,
 /// and GameManager last.
 /// </summary>
 public class StartUpCommand : ControllerCommand {
     public override void Execute(IMessage message) {
+        AppFacade.Instance.RegisterCommand(NotiConst.DISPATCH_MESSAGE, typeof(SocketCommand));
         AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
+        AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
     }
 }

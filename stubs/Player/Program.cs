@@ -42,13 +42,7 @@ namespace Player
         /// </summary>
         public static void Run(string dataPath, string persistentDataPath, int frames, double seconds)
         {
-            Application.dataPath = Path.GetFullPath(dataPath).Replace('\\', '/').TrimEnd('/');
-            Application.streamingAssetsPath = Application.dataPath + "/StreamingAssets";
-            Application.persistentDataPath = Path.GetFullPath(persistentDataPath).Replace('\\', '/').TrimEnd('/');
-            Directory.CreateDirectory(Application.persistentDataPath);
-
-            new GameObject("GameManager").AddComponent<LuaFramework.Main>();
-
+            Start(dataPath, persistentDataPath);
             Stopwatch clock = Stopwatch.StartNew();
             double nextFrame = 0;
             for (int frame = 0; !PlayerLoop.quitRequested; frame++)
@@ -68,6 +62,19 @@ namespace Player
             }
             PlayerLoop.Quit();
             Console.WriteLine("player: stopped after " + Time.frameCount + " frames");
+        }
+
+        /// <summary>
+        /// Lays out the data paths and creates the scene; the frames are PlayerLoop's.
+        /// </summary>
+        public static void Start(string dataPath, string persistentDataPath)
+        {
+            Application.dataPath = Path.GetFullPath(dataPath).Replace('\\', '/').TrimEnd('/');
+            Application.streamingAssetsPath = Application.dataPath + "/StreamingAssets";
+            Application.persistentDataPath = Path.GetFullPath(persistentDataPath).Replace('\\', '/').TrimEnd('/');
+            Directory.CreateDirectory(Application.persistentDataPath);
+
+            new GameObject("GameManager").AddComponent<LuaFramework.Main>();
         }
     }
 }

@@ -1,10 +1,13 @@
 // Stand-in for the Unity engine (not Unity's code): the frame loop, which the player drives.
 using System.Collections.Generic;
+using System.Diagnostics;
 
 namespace UnityEngine
 {
     public static class PlayerLoop
     {
+        static readonly Stopwatch clock = new Stopwatch();
+
         public static bool quitRequested
         {
             get { return Application.quitRequested; }
@@ -17,6 +20,8 @@ namespace UnityEngine
         public static void RunFrame()
         {
             Time.frameCount++;
+            clock.Start();
+            Time.time = (float)clock.Elapsed.TotalSeconds;
             List<MonoBehaviour> behaviours = Behaviours();
             foreach (MonoBehaviour behaviour in behaviours)
             {

@@ -4,5 +4,10 @@ namespace UnityEngine
     public class Time
     {
         public static int frameCount { get; internal set; }
+
+        /// <summary>
+        /// Seconds since the first frame began.
+        /// </summary>
+        public static float time { get; internal set; }
     }
 }

@@ -44,10 +44,7 @@ namespace Game.Tests
 
         static Battle()
         {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "Assets", "Config")))
-                dir = Path.GetDirectoryName(dir);
-            string config = Path.Combine(dir, "Assets", "Config");
+            string config = Path.Combine(GameSession.Assets, "Config");
             TG_Entry.ParseElementEntry(Path.Combine(config, "main.elementConfig.xml"), "elementConfigs", "elementConfig");
             TG_Entry.ParseItemEntry(Path.Combine(config, "main.itemConfig.xml"), "itemConfigs", "itemConfig");
         }

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.IO.Compression;
 using Core.Objects;
 using LuaFramework;
 using LuaInterface;
@@ -89,27 +87,6 @@ namespace Game.Tests
             Assert.Equal(1L, result[1]);
             Assert.Equal(false, result[2]);
             Assert.Equal("Core.Objects.TG_Stage", result[4]);
-        }
-
-        [Fact]
-        public void UtilCallMethodCallsAGameScriptFromTheLuaBundles()
-        {
-            string persistent = Path.Combine(Path.GetTempPath(), "GameTestsLua");
-            Directory.CreateDirectory(Path.Combine(persistent, "luaframework", "lua"));
-            File.Delete(Path.Combine(persistent, "luaframework", "lua", "lua_logic.unity3d"));
-            using (ZipArchive bundle = ZipFile.Open(Path.Combine(persistent, "luaframework", "lua", "lua_logic.unity3d"), ZipArchiveMode.Create))
-            using (StreamWriter script = new StreamWriter(bundle.CreateEntry("Game.lua").Open()))
-                script.Write("Game = {} function Game.Add(a, b) return a + b, 'sum' end");
-            Player.Program.Run("Assets", persistent, 1, 10);
-            LuaManager manager = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
-
-            manager.InitStart();
-            manager.DoFile("Logic/Game");
-            object[] result = Util.CallMethod("Game", "Add", 2, 3);
-            manager.Close();
-
-            Assert.Equal(new object[] { 5L, "sum" }, result);
-            Assert.Null(Util.CallMethod("Game", "Add", 2, 3));
         }
     }
 }

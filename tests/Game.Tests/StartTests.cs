@@ -1,12 +1,20 @@
-using System.IO;
 using Core.Interface;
+using LuaFramework;
 using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
+    [Collection("game")]
     public class StartTests
     {
+        readonly GameSession game;
+
+        public StartTests(GameSession game)
+        {
+            this.game = game;
+        }
+
         class CountCommand : ControllerCommand
         {
             public static int runs;
@@ -20,14 +28,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PlayerStartsMainWhichRunsTheStartUpCommandThenFramesGoOn()
+        public void MainRunsTheStartUpCommandOnceAndFramesGoOn()
         {
             int firstFrame = Time.frameCount;
+            game.RunUntil(() => Time.frameCount == firstFrame + 3);
 
-            Player.Program.Run("Assets", Path.Combine(Path.GetTempPath(), "GameTestsPersistent"), 5, 10);
-
-            Assert.Equal(firstFrame + 5, Time.frameCount);
-            Assert.NotNull(AppFacade.Instance.GetManager<LuaFramework.LuaManager>(LuaFramework.ManagerName.Lua));
+            Assert.NotNull(game.Lua);
+            Assert.NotNull(AppFacade.Instance.GetManager<NetworkManager>(ManagerName.Network));
 
             AppFacade.Instance.RegisterCommand("Count", typeof(CountCommand));
             AppFacade.Instance.SendMessageCommand("Count", 42);

@@ -232,6 +232,17 @@ namespace LuaInterface
             return lua.ToString(index, false);
         }
 
+        /// <summary>
+        /// The bytes of a Lua string, as they are.
+        /// </summary>
+        public static byte[] CheckByteBuffer(IntPtr L, int index)
+        {
+            Lua lua = Lua.FromIntPtr(L);
+            if (!lua.IsString(index))
+                throw ArgError(lua, index, "string");
+            return lua.ToBuffer(index, false);
+        }
+
         public static string[] CheckStringArray(IntPtr L, int index)
         {
             return CheckArray<string>(L, index, "string[]", i => CheckString(L, i));

@@ -1,0 +1,109 @@
+using System.Net;
+using System.Net.Sockets;
+using Core.Objects;
+using LuaFramework;
+using Msg;
+using Servers;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("game")]
+    public class NetworkTests
+    {
+        readonly GameSession game;
+
+        public NetworkTests(GameSession game)
+        {
+            this.game = game;
+            game.StartLua("Logic/Network");
+        }
+
+        NetworkManager Net
+        {
+            get { return LuaHelper.GetNetManager(); }
+        }
+
+        void Connect(int port)
+        {
+            AppConst.SocketPort = port;
+            Net.OnInit();
+            Assert.True(game.RunUntil(() => game.Printed("Network.OnConnected")));
+        }
+
+        [Fact]
+        public void PacketsFromLuaAndCSharpComeBackToNetworkOnSocket()
+        {
+            using (GameServer server = new GameServer(AppConst.SocketAddress, 0))
+            {
+                Connect(server.Port);
+
+                game.Lua.CallFunction("Record.Send", 101, "hello");
+                Assert.True(game.RunUntil(() => game.Printed("Network.OnSocket")));
+                Assert.Equal(new object[] { 101L, "hello" }, game.Lua.CallFunction("Record.Last", "Network.OnSocket"));
+
+                TG_Stage stage = TG_Stage.Create(Battle.Stage(Battle.Board()));
+                Net.AddStageToServer(stage);
+                Assert.True(game.RunUntil(() => (long)game.Lua.CallFunction("Record.Last", "Network.OnSocket")[0] == (long)MsgId.N_AddStage));
+            }
+        }
+
+        [Fact]
+        public void ARefusedConnectionReachesOnConnectError()
+        {
+            TcpListener free = new TcpListener(IPAddress.Parse(AppConst.SocketAddress), 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            AppConst.SocketPort = port;
+
+            Net.OnInit();
+
+            Assert.True(game.RunUntil(() => game.Printed("Network.OnConnectError")));
+            Assert.False(game.Printed("Network.OnConnected"));
+        }
+
+        [Fact]
+        public void TheServerHangingUpReachesOnConnectClose()
+        {
+            using (GameServer server = new GameServer(AppConst.SocketAddress, 0))
+            {
+                Connect(server.Port);
+
+                server.CloseClients();
+
+                Assert.True(game.RunUntil(() => game.Printed("Network.OnConnectClose")));
+            }
+        }
+
+        [Fact]
+        public void ARequestLeftUnansweredRunsTheTimeoutFunction()
+        {
+            TcpListener silent = new TcpListener(IPAddress.Parse(AppConst.SocketAddress), 0);
+            silent.Start();
+            try
+            {
+                Connect(((IPEndPoint)silent.LocalEndpoint).Port);
+                Net.InitTimeoutDeal("Record", "Timeout");
+
+                game.Lua.CallFunction("Record.Send", 7, "ping");
+
+                Assert.False(game.RunUntil(() => game.Printed("timeout"), 15));
+                Assert.True(game.RunUntil(() => game.Printed("timeout"), 10));
+            }
+            finally
+            {
+                silent.Stop();
+                Net.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void AnAccountIdIsTheNamesCrc32MadePositive()
+        {
+            Assert.Equal(873187034, Net.CalcAccountId("123456789"));
+            Assert.Equal(Net.CalcAccountId("alice"), Net.CalcAccountId("alice"));
+            Assert.NotEqual(Net.CalcAccountId("alice"), Net.CalcAccountId("bob"));
+        }
+    }
+}
