@@ -22,10 +22,15 @@ public static class LuaBinder
 		Core_Objects_TG_StageWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
+		L.BeginModule("EntryLoader");
+		EntryLoader_ElementConfigEntryWrap.Register(L);
+		L.EndModule();
 		L.BeginModule("LuaFramework");
 		LuaFramework_ByteBufferWrap.Register(L);
+		LuaFramework_GameManagerWrap.Register(L);
 		LuaFramework_LuaHelperWrap.Register(L);
 		LuaFramework_NetworkManagerWrap.Register(L);
+		LuaFramework_ResourceManagerWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("UnityEngine");
 		UnityEngine_AnimationBlendModeWrap.Register(L);

@@ -35,4 +35,20 @@ public class Base : MonoBehaviour {
             return m_NetMgr;
         }
     }
+
+    protected ResourceManager ResManager {
+        get { return facade.GetManager<ResourceManager>(ManagerName.Resource); }
+    }
+
+    protected EffectManager EffManager {
+        get { return facade.GetManager<EffectManager>(ManagerName.Effect); }
+    }
+
+    protected SoundManager SoundManager {
+        get { return facade.GetManager<SoundManager>(ManagerName.Sound); }
+    }
+
+    protected EntryLoader EntryLoader {
+        get { return facade.GetManager<EntryLoader>(ManagerName.Entry); }
+    }
 }

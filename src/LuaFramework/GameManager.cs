@@ -118,7 +118,7 @@ namespace LuaFramework {
             if (Application.isMobilePlatform) {
                 path = string.Format("file://{0}/{1}/{2}", Application.persistentDataPath, "LuaFramework".ToLower(), versionFile);
             } else {
-                path = string.Format("file:///{0}/{1}", Application.persistentDataPath, versionFile);
+                path = string.Format("file:///{0}/{1}/{2}", Application.persistentDataPath, "LuaFramework".ToLower(), versionFile);
             }
 
             www = new WWW(path);

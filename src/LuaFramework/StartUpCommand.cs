@@ -9,7 +9,13 @@ using LuaFramework;
 public class StartUpCommand : ControllerCommand {
     public override void Execute(IMessage message) {
         AppFacade.Instance.RegisterCommand(NotiConst.DISPATCH_MESSAGE, typeof(SocketCommand));
+        AppFacade.Instance.AddManager<GuideManager>(ManagerName.GuideManager);
+        AppFacade.Instance.AddManager<EntryLoader>(ManagerName.Entry);
+        AppFacade.Instance.AddManager<SoundManager>(ManagerName.Sound);
         AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
         AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
+        AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource);
+        AppFacade.Instance.AddManager<EffectManager>(ManagerName.Effect);
+        AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
     }
 }

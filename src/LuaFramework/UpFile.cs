@@ -1,6 +1,5 @@
 using AltaZa;
 using Aliyun.OSS;
-using Aliyun.OSS.Util;
 using Core.Objects;
 using LitJson;
 using LuaInterface;

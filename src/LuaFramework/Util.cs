@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
 using UnityEngine;
 
 namespace LuaFramework {
@@ -7,6 +10,72 @@ namespace LuaFramework {
         /// </summary>
         public static string DataPath {
             get { return Application.persistentDataPath + "/luaframework/"; }
+        }
+
+        /// <summary>
+        /// The bundle cache, where StreamingAssets is unpacked and updates are downloaded.
+        /// </summary>
+        public static string BundleCachePath {
+            get { return DataPath; }
+        }
+
+        public static string BundleConfigFileDir {
+            get { return BundleCachePath + "config.txt"; }
+        }
+
+        /// <summary>
+        /// StreamingAssets as the platform reads it, ending in "/".
+        /// </summary>
+        public static string AppContentPath() {
+            switch (Application.platform) {
+                case RuntimePlatform.Android:
+                    return "jar:file://" + Application.dataPath + "!/assets/";
+                case RuntimePlatform.IPhonePlayer:
+                    return Application.dataPath + "/Raw/";
+                default:
+                    return Application.streamingAssetsPath + "/";
+            }
+        }
+
+        /// <summary>
+        /// The folder of this platform's bundles, named as BuildPlatform names it.
+        /// </summary>
+        public static string GetCurPlatform() {
+            switch (Application.platform) {
+                case RuntimePlatform.Android:
+                    return BuildPlatform.Android.ToString();
+                case RuntimePlatform.IPhonePlayer:
+                    return BuildPlatform.IOS.ToString();
+                default:
+                    return BuildPlatform.Standalones.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Line n of the text, counting from 1; empty past the end.
+        /// </summary>
+        public static string ReadTxtSpecialLine(string text, int n) {
+            string[] lines = text.Replace("\r\n", "\n").Split('\n');
+            return n >= 1 && n <= lines.Length ? lines[n - 1] : string.Empty;
+        }
+
+        public static string md5file(string file) {
+            using (MD5 md5 = MD5.Create())
+            using (FileStream stream = File.OpenRead(file)) {
+                return BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", string.Empty).ToLower();
+            }
+        }
+
+        public static void ExitGame() {
+            Application.Quit();
+        }
+
+        public static void ClearTextureRes(UITexture texture) {
+            texture.mainTexture = null;
+        }
+
+        public static void LogException(string message) {
+            AltaZa.ACTDebug.LogError(message);
         }
 
         /// <summary>

@@ -50,6 +50,21 @@ namespace Msg
     }
 
     /// <summary>
+    /// A story as it is kept in a file: the story, the scenes of each stage by stage id, and how
+    /// far the player got.
+    /// </summary>
+    [ProtoContract(Name=@"PbStoryData")]
+    public class PbStoryData
+    {
+        [ProtoMember(1, Name=@"Story")]
+        public PbTGStory Story { get; set; }
+        [ProtoMember(2, Name=@"PlotDatas")]
+        public Dictionary<int, PbStoryPlotDatas> PlotDatas { get; } = new Dictionary<int, PbStoryPlotDatas>();
+        [ProtoMember(3, Name=@"Record")]
+        public PbStoryRecord Record { get; set; }
+    }
+
+    /// <summary>
     /// How far a player got in a story: won or not, and the score of each stage played.
     /// </summary>
     [ProtoContract(Name=@"PbStoryRecord")]

@@ -65,7 +65,9 @@ namespace Player
         }
 
         /// <summary>
-        /// Lays out the data paths and creates the scene; the frames are PlayerLoop's.
+        /// Lays out the data paths, builds the bundles into StreamingAssets and creates the scene:
+        /// the objects the code finds by name, "GameManager" with Main and the loading panel
+        /// under GUI/Camera, and "EffectRoot". The frames are PlayerLoop's.
         /// </summary>
         public static void Start(string dataPath, string persistentDataPath)
         {
@@ -73,8 +75,21 @@ namespace Player
             Application.streamingAssetsPath = Application.dataPath + "/StreamingAssets";
             Application.persistentDataPath = Path.GetFullPath(persistentDataPath).Replace('\\', '/').TrimEnd('/');
             Directory.CreateDirectory(Application.persistentDataPath);
+            BundleBuilder.Build(Application.dataPath, Application.streamingAssetsPath);
 
-            new GameObject("GameManager").AddComponent<LuaFramework.Main>();
+            GameObject game = new GameObject("GameManager");
+            GameObject camera = Child(Child(game, "GUI"), "Camera");
+            camera.AddComponent<Camera>();
+            Child(camera, "LoadingPanel").AddComponent<UILoading>();
+            new GameObject("EffectRoot");
+            game.AddComponent<LuaFramework.Main>();
+        }
+
+        static GameObject Child(GameObject parent, string name)
+        {
+            GameObject child = new GameObject(name);
+            child.transform.parent = parent.transform;
+            return child;
         }
     }
 }

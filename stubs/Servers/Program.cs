@@ -1,5 +1,6 @@
-// Stand-ins for the game's servers (not their code), on this machine, at the address and port of
-// the setting Config/socket.txt under the data folder (default Assets).
+// Stand-ins for the game's servers (not their code), on this machine, where the client's settings
+// under the data folder (default Assets) point: the game server at Config/socket.txt's address and
+// port, the bundle server at line 2 of Config/config.txt, serving the built StreamingAssets.
 //
 //   dotnet run --project stubs/Servers [--data DIR]
 using System;
@@ -17,9 +18,12 @@ namespace Servers
             string[][] setting = File.ReadAllLines(Path.Combine(data, "Config", "socket.txt")).Select(line => line.Split(',')).ToArray();
             string address = setting.First(pair => pair[0] == "address")[1];
             int port = int.Parse(setting.First(pair => pair[0] == "port")[1]);
+            string bundleUrl = File.ReadAllLines(Path.Combine(data, "Config", "config.txt"))[1].Split(',')[1];
             using (GameServer game = new GameServer(address, port))
+            using (new BundleServer(bundleUrl, Path.Combine(data, "StreamingAssets")))
             {
                 Console.WriteLine("game server on " + address + ":" + game.Port);
+                Console.WriteLine("bundle server on " + bundleUrl);
                 Thread.Sleep(Timeout.Infinite);
             }
         }

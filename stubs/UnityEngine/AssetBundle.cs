@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (not Unity's code): an asset bundle. A .unity3d file here is a zip
 // archive with one entry per asset, named by the asset's file name; an asset is found by that name
-// with or without its extension. A text entry (.txt .xml .lua .bytes .json) loads as a TextAsset.
+// with or without its extension. A text entry (.txt .xml .lua .bytes .json) loads as a TextAsset,
+// a .png as a Texture2D, anything else as a blank placeholder GameObject of that name.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -45,15 +46,25 @@ namespace UnityEngine
                 string extension = Path.GetExtension(entry.Name);
                 if (entry.Name != name && entry.Name != name + extension)
                     continue;
-                Object asset = null;
+                MemoryStream bytes = new MemoryStream();
+                using (Stream stream = entry.Open())
+                    stream.CopyTo(bytes);
+                Object asset;
                 if (Array.IndexOf(TextExtensions, extension.ToLowerInvariant()) >= 0)
                 {
-                    MemoryStream bytes = new MemoryStream();
-                    using (Stream stream = entry.Open())
-                        stream.CopyTo(bytes);
                     asset = new TextAsset(bytes.ToArray());
                 }
-                if (asset != null && type.IsInstanceOfType(asset))
+                else if (extension.ToLowerInvariant() == ".png")
+                {
+                    Texture2D texture = new Texture2D(0, 0);
+                    texture.LoadImage(bytes.ToArray());
+                    asset = texture;
+                }
+                else
+                {
+                    asset = new GameObject(name, false);
+                }
+                if (type.IsInstanceOfType(asset))
                 {
                     asset.name = name;
                     return asset;

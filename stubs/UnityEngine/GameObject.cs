@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine (not Unity's code): a scene object and the components on it.
+// Stand-in for the Unity engine (not Unity's code): a scene object and the components on it. Every
+// object has a Transform; the scene's roots are the objects without a parent.
 using System;
 using System.Collections.Generic;
 
@@ -8,16 +9,65 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> scene = new List<GameObject>();
         internal readonly List<Component> components = new List<Component>();
+        bool active = true;
 
-        public GameObject(string name)
+        public GameObject(string name) : this(name, true)
         {
-            this.name = name;
-            scene.Add(this);
         }
 
+        /// <summary>
+        /// An object outside the scene, as a bundle's prefab is until it is instantiated.
+        /// </summary>
+        internal GameObject(string name, bool inScene)
+        {
+            this.name = name;
+            if (inScene)
+                scene.Add(this);
+            Attach(new Transform());
+        }
+
+        public Transform transform
+        {
+            get { return (Transform)components[0]; }
+        }
+
+        public int layer { get; set; }
+
+        public bool activeSelf
+        {
+            get { return active; }
+        }
+
+        /// <summary>
+        /// Active in the scene: itself and every parent.
+        /// </summary>
+        internal bool activeInHierarchy
+        {
+            get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+        }
+
+        public void SetActive(bool value)
+        {
+            active = value;
+        }
+
+        /// <summary>
+        /// The root object of this name, or the object at a path of names from a root.
+        /// </summary>
         public static GameObject Find(string name)
         {
-            return scene.Find(go => go.name == name);
+            string[] path = name.Split(new[] { '/' }, 2);
+            foreach (GameObject go in scene)
+            {
+                if (go.name != path[0] || go.destroyed || go.transform.parent != null)
+                    continue;
+                if (path.Length == 1)
+                    return go;
+                Transform child = go.transform.FindChild(path[1]);
+                if (child != null)
+                    return child.gameObject;
+            }
+            return null;
         }
 
         /// <summary>
@@ -25,15 +75,81 @@ namespace UnityEngine
         /// </summary>
         public T AddComponent<T>() where T : Component
         {
-            T component = (T)Activator.CreateInstance(typeof(T), true);
-            component.gameObject = this;
-            components.Add(component);
+            return (T)AddComponent(typeof(T));
+        }
+
+        Component AddComponent(Type type)
+        {
+            Component component = (Component)Activator.CreateInstance(type, true);
+            Attach(component);
             MonoBehaviour behaviour = component as MonoBehaviour;
             if (behaviour != null)
-            {
                 behaviour.Send("Awake");
-            }
             return component;
+        }
+
+        void Attach(Component component)
+        {
+            component.gameObject = this;
+            components.Add(component);
+        }
+
+        public T GetComponent<T>() where T : class
+        {
+            foreach (Component component in components)
+            {
+                T found = component as T;
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        public T[] GetComponents<T>() where T : class
+        {
+            List<T> found = new List<T>();
+            foreach (Component component in components)
+            {
+                if (component is T)
+                    found.Add(component as T);
+            }
+            return found.ToArray();
+        }
+
+        internal GameObject Clone(Transform parent)
+        {
+            GameObject copy = new GameObject(name);
+            copy.active = active;
+            copy.layer = layer;
+            copy.transform.localPosition = transform.localPosition;
+            copy.transform.localScale = transform.localScale;
+            copy.transform.SetParent(parent);
+            for (int i = 1; i < components.Count; i++)
+                copy.AddComponent(components[i].GetType());
+            foreach (Transform child in transform.children.ToArray())
+                child.gameObject.Clone(copy.transform);
+            return copy;
+        }
+
+        /// <summary>
+        /// Destroys the object, its children and its components; each behaviour gets OnDestroy.
+        /// </summary>
+        internal void DestroyTree()
+        {
+            if (destroyed)
+                return;
+            foreach (Transform child in transform.children.ToArray())
+                child.gameObject.DestroyTree();
+            foreach (Component component in components)
+            {
+                MonoBehaviour behaviour = component as MonoBehaviour;
+                if (behaviour != null)
+                    behaviour.Send("OnDestroy");
+                component.destroyed = true;
+            }
+            destroyed = true;
+            transform.SetParent(null);
+            scene.Remove(this);
         }
     }
 }

@@ -14,18 +14,21 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// One frame: each behaviour not yet started gets its Start, then every started one its
-        /// Update. A behaviour added during the frame starts on the next one.
+        /// One frame: each active behaviour not yet started gets its Start, then every started
+        /// one its Update, then its coroutines step. A behaviour added during the frame starts on
+        /// the next one.
         /// </summary>
         public static void RunFrame()
         {
             Time.frameCount++;
             clock.Start();
-            Time.time = (float)clock.Elapsed.TotalSeconds;
+            float now = (float)clock.Elapsed.TotalSeconds;
+            Time.deltaTime = now - Time.time;
+            Time.time = now;
             List<MonoBehaviour> behaviours = Behaviours();
             foreach (MonoBehaviour behaviour in behaviours)
             {
-                if (!behaviour.started)
+                if (!behaviour.started && Running(behaviour))
                 {
                     behaviour.started = true;
                     behaviour.Send("Start");
@@ -33,12 +36,24 @@ namespace UnityEngine
             }
             foreach (MonoBehaviour behaviour in behaviours)
             {
-                behaviour.Send("Update");
+                if (behaviour.started && Running(behaviour))
+                    behaviour.Send("Update");
+            }
+            foreach (MonoBehaviour behaviour in behaviours)
+            {
+                if (!behaviour.destroyed && behaviour.gameObject.activeInHierarchy)
+                    behaviour.StepCoroutines();
             }
         }
 
+        static bool Running(MonoBehaviour behaviour)
+        {
+            return behaviour.enabled && !behaviour.destroyed && behaviour.gameObject.activeInHierarchy;
+        }
+
         /// <summary>
-        /// Ends the application: every behaviour gets OnApplicationQuit, then the scene is emptied.
+        /// Ends the application: every behaviour gets OnApplicationQuit, then the scene is
+        /// destroyed.
         /// </summary>
         public static void Quit()
         {
@@ -46,7 +61,11 @@ namespace UnityEngine
             {
                 behaviour.Send("OnApplicationQuit");
             }
-            GameObject.scene.Clear();
+            foreach (GameObject go in GameObject.scene.ToArray())
+            {
+                if (go.transform.parent == null)
+                    Object.Destroy(go);
+            }
             Application.quitRequested = false;
         }
 

@@ -9,5 +9,16 @@ namespace UnityEngine
         /// Seconds since the first frame began.
         /// </summary>
         public static float time { get; internal set; }
+
+        public static float deltaTime { get; internal set; }
+
+        public static float fixedDeltaTime { get; set; }
+
+        static readonly System.Diagnostics.Stopwatch sinceStartup = System.Diagnostics.Stopwatch.StartNew();
+
+        public static float realtimeSinceStartup
+        {
+            get { return (float)sinceStartup.Elapsed.TotalSeconds; }
+        }
     }
 }

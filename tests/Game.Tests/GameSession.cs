@@ -1,44 +1,29 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Threading;
 using LuaFramework;
+using Servers;
 using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// One run of the game for the tests that need its start: the player's scene on the shipped
-    /// Assets, with the Lua scripts under Assets/LuaFramework/Lua (and the tests' Record.lua)
-    /// packed into Lua bundles in a fresh persistent folder.
+    /// One run of the game for the tests that need its start: the player on the shipped Assets
+    /// with a fresh persistent folder. Its bundle server is down at first, so the loading panel
+    /// offers retry or quit; then it serves version 2 with one changed bundle, which the player
+    /// agrees to download, and the start goes on to Lua's Game.OnInitOK. The log is kept.
     /// </summary>
     public class GameSession : IDisposable
     {
         public static readonly string Assets = FindAssets();
         public readonly string Persistent = Path.Combine(Path.GetTempPath(), "GameTests" + Guid.NewGuid().ToString("N"));
-
-        const string Record = @"Record = {printed = {}}
-print = function(...) Record.printed[#Record.printed + 1] = table.pack(...) end
-function Record.Has(text)
-    for _, line in ipairs(Record.printed) do
-        if tostring(line[1]) == text then return true end
-    end
-    return false
-end
-function Record.Last(text)
-    for i = #Record.printed, 1, -1 do
-        local line = Record.printed[i]
-        if line[1] == text then return table.unpack(line, 2, line.n) end
-    end
-end
-function Record.Send(id, text)
-    local buffer = LuaFramework.ByteBuffer.New()
-    buffer:WriteBuffer(text)
-    LuaFramework.LuaHelper.GetNetManager():SendMessage(id, buffer)
-end
-function Record.Timeout() print('timeout') end";
+        public readonly List<string> Log = new List<string>();
+        public readonly string BundleUrl = File.ReadAllLines(Path.Combine(Assets, "Config", "config.txt"))[1].Split(',')[1];
+        readonly BundleServer bundles;
 
         static string FindAssets()
         {
@@ -50,18 +35,58 @@ function Record.Timeout() print('timeout') end";
 
         public GameSession()
         {
-            string lua = Path.Combine(Assets, "LuaFramework", "Lua");
-            string bundles = Path.Combine(Persistent, "luaframework", "lua");
-            Directory.CreateDirectory(bundles);
-            using (ZipArchive logic = ZipFile.Open(Path.Combine(bundles, "lua_logic.unity3d"), ZipArchiveMode.Create))
-            {
-                foreach (string file in Directory.GetFiles(Path.Combine(lua, "Logic"), "*.lua"))
-                    logic.CreateEntryFromFile(file, Path.GetFileName(file));
-                using (StreamWriter record = new StreamWriter(logic.CreateEntry("Record.lua").Open()))
-                    record.Write(Record);
-            }
+            Application.logMessageReceived += (message, stack, type) => { lock (Log) Log.Add(message); };
             Player.Program.Start(Assets, Persistent);
-            PlayerLoop.RunFrame();
+            UILoading loading = GameObject.Find("GameManager/GUI/Camera/LoadingPanel").GetComponent<UILoading>();
+            UpdateFailedOffered = RunUntil(() => loading.isUpdateFailedShown);
+
+            string server = Path.Combine(Persistent, "server");
+            ServedUpdate = ServeAnUpdate(server);
+            bundles = new BundleServer(BundleUrl, server);
+            loading.Retry();
+            RunUntil(() => loading.isDownloadTipsShown);
+            OfferedDownload = loading.downloadSize;
+            loading.Confirm();
+            Booted = RunUntil(() => Logged("Game.OnInitOK"), 30);
+        }
+
+        public readonly bool UpdateFailedOffered;
+        public readonly string ServedUpdate;
+        public readonly float OfferedDownload;
+        public readonly bool Booted;
+
+        /// <summary>
+        /// A copy of the built bundles as version 2, with Record.lua, a test script, added to the
+        /// Lua logic bundle: the one file that changed. Gives that file's line in files.txt.
+        /// </summary>
+        static string ServeAnUpdate(string server)
+        {
+            string built = Path.Combine(Assets, "StreamingAssets");
+            foreach (string file in Directory.GetFiles(built, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(server, Path.GetRelativePath(built, file));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            File.WriteAllText(Path.Combine(server, "config.txt"), File.ReadAllText(Path.Combine(server, "config.txt")).Replace("version,1", "version,2"));
+            string logic = Path.Combine(server, "lua", "lua_logic.unity3d");
+            using (ZipArchive bundle = ZipFile.Open(logic, ZipArchiveMode.Update))
+            using (StreamWriter record = new StreamWriter(bundle.CreateEntry("Record.lua").Open()))
+                record.Write(@"Record = {}
+function Record.Send(id, text)
+    local buffer = LuaFramework.ByteBuffer.New()
+    buffer:WriteBuffer(text)
+    LuaFramework.LuaHelper.GetNetManager():SendMessage(id, buffer)
+end");
+            string changed = "lua/lua_logic.unity3d|" + Util.md5file(logic) + "|" + new FileInfo(logic).Length;
+            string[] files = File.ReadAllLines(Path.Combine(server, "files.txt"));
+            for (int i = 0; i < files.Length; i++)
+            {
+                if (files[i].StartsWith("lua/lua_logic.unity3d|"))
+                    files[i] = changed;
+            }
+            File.WriteAllText(Path.Combine(server, "files.txt"), string.Join("\n", files) + "\n");
+            return changed;
         }
 
         public LuaManager Lua
@@ -70,20 +95,26 @@ function Record.Timeout() print('timeout') end";
         }
 
         /// <summary>
-        /// Starts Lua afresh with the record script and the given ones.
+        /// Starts Lua again as the game does, with the record script too, and forgets the log.
         /// </summary>
-        public void StartLua(params string[] scripts)
+        public void RestartLua()
         {
             Lua.Close();
             Lua.InitStart();
+            Lua.DoFile("Logic/Game");
+            Lua.DoFile("Logic/Network");
             Lua.DoFile("Logic/Record");
-            foreach (string script in scripts)
-                Lua.DoFile(script);
+            lock (Log) Log.Clear();
         }
 
-        public bool Printed(string text)
+        public bool Logged(string line)
         {
-            return (bool)Lua.CallFunction("Record.Has", text)[0];
+            lock (Log) return Log.Contains(line);
+        }
+
+        public bool LoggedStart(string start)
+        {
+            lock (Log) return Log.Exists(line => line.StartsWith(start, StringComparison.Ordinal));
         }
 
         /// <summary>
@@ -104,8 +135,8 @@ function Record.Timeout() print('timeout') end";
 
         public void Dispose()
         {
-            Lua.Close();
             PlayerLoop.Quit();
+            bundles.Dispose();
         }
     }
 

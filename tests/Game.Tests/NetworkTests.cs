@@ -16,7 +16,7 @@ namespace Game.Tests
         public NetworkTests(GameSession game)
         {
             this.game = game;
-            game.StartLua("Logic/Network");
+            game.RestartLua();
         }
 
         NetworkManager Net
@@ -28,7 +28,7 @@ namespace Game.Tests
         {
             AppConst.SocketPort = port;
             Net.OnInit();
-            Assert.True(game.RunUntil(() => game.Printed("Network.OnConnected")));
+            Assert.True(game.RunUntil(() => game.Logged("Network.OnConnected")));
         }
 
         [Fact]
@@ -39,12 +39,11 @@ namespace Game.Tests
                 Connect(server.Port);
 
                 game.Lua.CallFunction("Record.Send", 101, "hello");
-                Assert.True(game.RunUntil(() => game.Printed("Network.OnSocket")));
-                Assert.Equal(new object[] { 101L, "hello" }, game.Lua.CallFunction("Record.Last", "Network.OnSocket"));
+                Assert.True(game.RunUntil(() => game.Logged("Network.OnSocket\t101\thello")));
 
                 TG_Stage stage = TG_Stage.Create(Battle.Stage(Battle.Board()));
                 Net.AddStageToServer(stage);
-                Assert.True(game.RunUntil(() => (long)game.Lua.CallFunction("Record.Last", "Network.OnSocket")[0] == (long)MsgId.N_AddStage));
+                Assert.True(game.RunUntil(() => game.LoggedStart("Network.OnSocket\t" + (int)MsgId.N_AddStage + "\t")));
             }
         }
 
@@ -59,8 +58,8 @@ namespace Game.Tests
 
             Net.OnInit();
 
-            Assert.True(game.RunUntil(() => game.Printed("Network.OnConnectError")));
-            Assert.False(game.Printed("Network.OnConnected"));
+            Assert.True(game.RunUntil(() => game.Logged("Network.OnConnectError")));
+            Assert.False(game.Logged("Network.OnConnected"));
         }
 
         [Fact]
@@ -72,7 +71,7 @@ namespace Game.Tests
 
                 server.CloseClients();
 
-                Assert.True(game.RunUntil(() => game.Printed("Network.OnConnectClose")));
+                Assert.True(game.RunUntil(() => game.Logged("Network.OnConnectClose")));
             }
         }
 
@@ -84,12 +83,12 @@ namespace Game.Tests
             try
             {
                 Connect(((IPEndPoint)silent.LocalEndpoint).Port);
-                Net.InitTimeoutDeal("Record", "Timeout");
+                Net.InitTimeoutDeal("Game", "AddTipsMessage");
 
                 game.Lua.CallFunction("Record.Send", 7, "ping");
 
-                Assert.False(game.RunUntil(() => game.Printed("timeout"), 15));
-                Assert.True(game.RunUntil(() => game.Printed("timeout"), 10));
+                Assert.False(game.RunUntil(() => game.Logged("Game.AddTipsMessage"), 15));
+                Assert.True(game.RunUntil(() => game.Logged("Game.AddTipsMessage"), 10));
             }
             finally
             {

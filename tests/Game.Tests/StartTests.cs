@@ -1,3 +1,4 @@
+using System.IO;
 using Core.Interface;
 using LuaFramework;
 using UnityEngine;
@@ -28,19 +29,29 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MainRunsTheStartUpCommandOnceAndFramesGoOn()
+        public void ThePlayerBootsThroughTheUpdateToLuasGameOnInitOK()
         {
-            int firstFrame = Time.frameCount;
-            game.RunUntil(() => Time.frameCount == firstFrame + 3);
+            Assert.True(game.UpdateFailedOffered);
+            Assert.True(game.Booted);
+            Assert.Null(GameObject.Find("GameManager/GUI/Camera/LoadingPanel"));
 
-            Assert.NotNull(game.Lua);
-            Assert.NotNull(AppFacade.Instance.GetManager<NetworkManager>(ManagerName.Network));
+            string[] changed = game.ServedUpdate.Split('|');
+            string downloaded = Path.Combine(game.Persistent, "luaframework", changed[0]);
+            Assert.Equal(changed[1], Util.md5file(downloaded));
+            Assert.Equal(float.Parse(changed[2]), game.OfferedDownload);
+            Assert.StartsWith("version,2", File.ReadAllText(Path.Combine(game.Persistent, "luaframework", "config.txt")));
+        }
 
+        [Fact]
+        public void CommandsRunByNameAndTheStartUpCommandOnlyOnce()
+        {
             AppFacade.Instance.RegisterCommand("Count", typeof(CountCommand));
             AppFacade.Instance.SendMessageCommand("Count", 42);
             AppFacade.Instance.SendMessageCommand(NotiConst.START_UP);
+
             Assert.Equal(1, CountCommand.runs);
             Assert.Equal(42, CountCommand.body);
+            Assert.NotNull(AppFacade.Instance.GetManager<NetworkManager>(ManagerName.Network));
         }
     }
 }

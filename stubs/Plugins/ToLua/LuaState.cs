@@ -3,6 +3,7 @@
 // are its fields, properties sit in its '.get' and '.set' tables, '.base' points at the base class.
 // A C# function never raises a Lua error itself: it returns the error marker and a message, and
 // the Lua closure that wraps every registered function raises it (no longjmp through C# frames).
+// Lua's print writes to the engine's log.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -18,9 +19,14 @@ namespace LuaInterface
         const string PreludeKey = "tolua";
 
         const string Prelude = @"
-local ERR = ...
+local ERR, log = ...
 local rawget, rawset, rawequal, error, getmetatable, tostring = rawget, rawset, rawequal, error, getmetatable, tostring
 local t = {}
+function print(...)
+    local line = table.pack(...)
+    for i = 1, line.n do line[i] = tostring(line[i]) end
+    log(table.concat(line, '\t', 1, line.n))
+end
 local function chk(first, ...)
     if rawequal(first, ERR) then error((...), 2) end
     return first, ...
@@ -92,7 +98,12 @@ return t";
             L.SetField((int)LuaRegistry.Index, UserdataKey);
             L.LoadString(Prelude, PreludeKey);
             L.GetField(LuaRegistry.Index, ErrorKey);
-            L.Call(1, 1);
+            L.PushCFunction(Keep(state =>
+            {
+                UnityEngine.Debug.Log(Lua.FromIntPtr(state).ToString(1, false));
+                return 0;
+            }));
+            L.Call(2, 1);
             L.SetField((int)LuaRegistry.Index, PreludeKey);
             PushClassTable(typeof(object));
             L.Pop(1);

@@ -1,0 +1,21 @@
+// Stand-in for the Unity engine (not Unity's code): a camera. There is no renderer; main is the
+// first camera in the scene.
+namespace UnityEngine
+{
+    public class Camera : Behaviour
+    {
+        public static Camera main
+        {
+            get
+            {
+                foreach (GameObject go in GameObject.scene)
+                {
+                    Camera camera = go.GetComponent<Camera>();
+                    if (camera != null && camera.enabled && go.activeInHierarchy)
+                        return camera;
+                }
+                return null;
+            }
+        }
+    }
+}
