@@ -5,7 +5,6 @@ using System.Text;
 using UnityEngine;
 using LitJson;
 using System.Collections.Generic;
-using UnityEngine.Networking;
 using System;
 
 namespace LuaFramework

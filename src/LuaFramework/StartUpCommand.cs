@@ -16,6 +16,9 @@ public class StartUpCommand : ControllerCommand {
         AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
         AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource);
         AppFacade.Instance.AddManager<EffectManager>(ManagerName.Effect);
+        AppFacade.Instance.AddManager<ChannelManager>(ManagerName.Channel);
+        AppFacade.Instance.AddManager<UpFile>(ManagerName.UpFile);
+        AppFacade.Instance.AddManager<PlatformMsgManager>(ManagerName.PlatformMsg);
         AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
     }
 }

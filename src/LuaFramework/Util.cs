@@ -74,6 +74,36 @@ namespace LuaFramework {
             texture.mainTexture = null;
         }
 
+        /// <summary>
+        /// Text the platform sends percent-encoded as UTF-8, decoded.
+        /// </summary>
+        public static string ToUTF8String(string text) {
+            return Uri.UnescapeDataString(text);
+        }
+
+        /// <summary>
+        /// The bundle version the game runs, from line 1 of its config.txt.
+        /// </summary>
+        public static string GetGameVersion() {
+            if (!File.Exists(BundleConfigFileDir)) {
+                return string.Empty;
+            }
+            string[] version = ReadTxtSpecialLine(File.ReadAllText(BundleConfigFileDir), 1).Split(',');
+            return version.Length > 1 ? version[1] : string.Empty;
+        }
+
+        /// <summary>
+        /// The greatest common divisor.
+        /// </summary>
+        public static int GetCommonNum(int a, int b) {
+            while (b != 0) {
+                int rest = a % b;
+                a = b;
+                b = rest;
+            }
+            return a;
+        }
+
         public static void LogException(string message) {
             AltaZa.ACTDebug.LogError(message);
         }

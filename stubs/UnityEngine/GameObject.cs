@@ -116,6 +116,21 @@ namespace UnityEngine
             return found.ToArray();
         }
 
+        /// <summary>
+        /// Calls the method of this name with the value on every behaviour of the object that has
+        /// one, as a message from the device arrives.
+        /// </summary>
+        public void SendMessage(string methodName, object value)
+        {
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            foreach (Component component in components.ToArray())
+            {
+                System.Reflection.MethodInfo method = component.GetType().GetMethod(methodName, flags, null, new[] { value.GetType() }, null);
+                if (method != null)
+                    method.Invoke(component, new[] { value });
+            }
+        }
+
         internal GameObject Clone(Transform parent)
         {
             GameObject copy = new GameObject(name);

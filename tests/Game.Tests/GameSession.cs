@@ -24,6 +24,7 @@ namespace Game.Tests
         public readonly List<string> Log = new List<string>();
         public readonly string BundleUrl = File.ReadAllLines(Path.Combine(Assets, "Config", "config.txt"))[1].Split(',')[1];
         readonly BundleServer bundles;
+        public readonly PlatformServer Platform;
 
         static string FindAssets()
         {
@@ -37,6 +38,8 @@ namespace Game.Tests
         {
             Application.logMessageReceived += (message, stack, type) => { lock (Log) Log.Add(message); };
             Player.Program.Start(Assets, Persistent);
+            string[] socket = File.ReadAllLines(Path.Combine(Assets, "Config", "socket.txt"));
+            Platform = new PlatformServer(Servers.Program.PlatformUrl(Assets), socket[0].Split(',')[1], int.Parse(socket[1].Split(',')[1]));
             UILoading loading = GameObject.Find("GameManager/GUI/Camera/LoadingPanel").GetComponent<UILoading>();
             UpdateFailedOffered = RunUntil(() => loading.isUpdateFailedShown);
 
@@ -55,6 +58,24 @@ namespace Game.Tests
         public readonly float OfferedDownload;
         public readonly bool Booted;
 
+        const string Record = @"Record = {}
+function Record.Send(id, text)
+    local buffer = LuaFramework.ByteBuffer.New()
+    buffer:WriteBuffer(text)
+    LuaFramework.LuaHelper.GetNetManager():SendMessage(id, buffer)
+end
+function Record.Callbacks()
+    return {CompleteCbScript = 'Record', CompleteCbFunction = 'Done', CompleteCbFunctionParam = 'param',
+        FailCbScript = 'Record', FailCbFunction = 'Failed', FailCbFunctionParam = {PlatformMsgCBParam = 'no server'},
+        GetPlatformReturnMsgFailCbScript = 'Record', GetPlatformReturnMsgFailCbFunction = 'NoReply',
+        ConnectPlatformServerFailCbScript = 'Record', ConnectPlatformServerFailCbFunction = 'Unreachable'}
+end
+function Record.Params(...) return {...} end
+for _, name in ipairs({'Done', 'Failed', 'NoReply', 'Unreachable'}) do
+    Record[name] = function(...) print('Record.' .. name, ...) end
+end
+function Record.Listed(isMine, nextPage, list, total) print('Record.Listed', total) end";
+
         /// <summary>
         /// A copy of the built bundles as version 2, with Record.lua, a test script, added to the
         /// Lua logic bundle: the one file that changed. Gives that file's line in files.txt.
@@ -72,12 +93,7 @@ namespace Game.Tests
             string logic = Path.Combine(server, "lua", "lua_logic.unity3d");
             using (ZipArchive bundle = ZipFile.Open(logic, ZipArchiveMode.Update))
             using (StreamWriter record = new StreamWriter(bundle.CreateEntry("Record.lua").Open()))
-                record.Write(@"Record = {}
-function Record.Send(id, text)
-    local buffer = LuaFramework.ByteBuffer.New()
-    buffer:WriteBuffer(text)
-    LuaFramework.LuaHelper.GetNetManager():SendMessage(id, buffer)
-end");
+                record.Write(Record);
             string changed = "lua/lua_logic.unity3d|" + Util.md5file(logic) + "|" + new FileInfo(logic).Length;
             string[] files = File.ReadAllLines(Path.Combine(server, "files.txt"));
             for (int i = 0; i < files.Length; i++)
@@ -104,6 +120,11 @@ end");
             Lua.DoFile("Logic/Game");
             Lua.DoFile("Logic/Network");
             Lua.DoFile("Logic/Record");
+            ClearLog();
+        }
+
+        public void ClearLog()
+        {
             lock (Log) Log.Clear();
         }
 
@@ -137,6 +158,7 @@ end");
         {
             PlayerLoop.Quit();
             bundles.Dispose();
+            Platform.Dispose();
         }
     }
 

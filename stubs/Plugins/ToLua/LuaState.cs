@@ -100,7 +100,13 @@ return t";
             L.GetField(LuaRegistry.Index, ErrorKey);
             L.PushCFunction(Keep(state =>
             {
-                UnityEngine.Debug.Log(Lua.FromIntPtr(state).ToString(1, false));
+                try
+                {
+                    UnityEngine.Debug.Log(Lua.FromIntPtr(state).ToString(1, false));
+                }
+                catch (Exception)
+                {
+                }
                 return 0;
             }));
             L.Call(2, 1);
