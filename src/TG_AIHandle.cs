@@ -1,5 +1,5 @@
 using Core.Objects;
-using EntryLoader;
+using static EntryLoader;
 
 public class TG_AIHandle: TG_IAIHandle
 {
@@ -9,7 +9,7 @@ public class TG_AIHandle: TG_IAIHandle
     /// </summary>
     public void CalculateWeight(ref sAiData data)
     {
-        AIConfigEntry entry = AppFacade.Instance.GetManager<EntryLoader.EntryLoader>("EntryLoader").GetAiConfigEntry(data.level);
+        AIConfigEntry entry = AppFacade.Instance.GetManager<EntryLoader>("EntryLoader").GetAiConfigEntry(data.level);
 
         if (null != entry)
         {

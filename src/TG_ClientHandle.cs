@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Core.Utility;
-using PureMVC.Framework;
-using Core.Base;
 using Newtonsoft.Json;
 using Core.Objects;
 using Msg;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using LuaInterface;
 using Core.Objects;
 using Msg;
-using Core.Objects.CounterpartGameObject;
 using System.IO;
 using ProtoBuf;
 

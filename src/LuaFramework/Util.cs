@@ -6,6 +6,11 @@ using UnityEngine;
 namespace LuaFramework {
     public static class Util {
         /// <summary>
+        /// Whether the client shows the battle; TG_ClientHandle sets it.
+        /// </summary>
+        public static bool IsShow = true;
+
+        /// <summary>
         /// Where the downloaded bundles live: persistentDataPath/luaframework/.
         /// </summary>
         public static string DataPath {

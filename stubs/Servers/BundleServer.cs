@@ -33,6 +33,7 @@ namespace Servers
                     string path = Path.GetFullPath(Path.Combine(folder, Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/')));
                     using (HttpListenerResponse response = context.Response)
                     {
+                        response.KeepAlive = false;
                         if (!path.StartsWith(folder, StringComparison.Ordinal) || !File.Exists(path))
                         {
                             response.StatusCode = 404;

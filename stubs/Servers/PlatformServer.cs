@@ -53,6 +53,7 @@ namespace Servers
                     byte[] bytes = Encoding.UTF8.GetBytes(reply);
                     using (HttpListenerResponse response = context.Response)
                     {
+                        response.KeepAlive = false;
                         response.ContentType = "application/json; charset=utf-8";
                         response.ContentLength64 = bytes.Length;
                         response.OutputStream.Write(bytes, 0, bytes.Length);

@@ -11,6 +11,14 @@ namespace UnityEngine
         public Vector3 localPosition;
         public Vector3 localScale = Vector3.one;
         public Vector3 position;
+        public Vector3 localEulerAngles;
+        public Vector3 eulerAngles;
+
+        public Quaternion localRotation
+        {
+            get { return Quaternion.Euler(localEulerAngles); }
+            set { localEulerAngles = value.eulerAngles; }
+        }
 
         public Transform parent
         {

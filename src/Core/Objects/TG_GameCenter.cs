@@ -1,20 +1,9 @@
 using System;
-using Blus;
-using Core.Base;
 using Core.Utility;
 using NLog;
 using UnityEngine;
-using Logger = NLog.Logger;
 using Debug = System.Diagnostics.Debug;
-using Game.Config;
-using Core.PB;
-using Game.Defines;
 using Newtonsoft.Json;
-using Updater;
-using PureMVC.Patterns;
-using Core.PB.Config;
-using Core.Time;
-using Core.Time.Event;
 
 namespace Core.Objects
 {

@@ -9,6 +9,11 @@ public class UIWidget : MonoBehaviour
     public Vector2 localSize;
 }
 
+public class UISprite : UIWidget
+{
+    public float fillAmount = 1f;
+}
+
 public class UITexture : UIWidget
 {
     public Texture mainTexture;
