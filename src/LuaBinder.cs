@@ -10,12 +10,15 @@ public static class LuaBinder
 	{
 		L.BeginModule(null);
 		CheckNetQualityWrap.Register(L);
+		TG_PbItemHelperWrap.Register(L);
+		TG_StageHelperWrap.Register(L);
 		L.BeginModule("Core");
 		L.BeginModule("Objects");
 		Core_Objects_BeltMoveInfoWrap.Register(L);
 		Core_Objects_TG_BeltWrap.Register(L);
 		Core_Objects_TG_CaterpillarWrap.Register(L);
 		Core_Objects_TG_CreatorWrap.Register(L);
+		Core_Objects_TG_GameCenterWrap.Register(L);
 		Core_Objects_TG_GameWrap.Register(L);
 		Core_Objects_TG_ItemBirdWrap.Register(L);
 		Core_Objects_TG_PropWrap.Register(L);

@@ -46,9 +46,29 @@ namespace UnityEngine
             get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
 
+        /// <summary>
+        /// Behaviours added while the object was inactive get their Awake once it is active.
+        /// </summary>
         public void SetActive(bool value)
         {
             active = value;
+            if (activeInHierarchy)
+                AwakeTree();
+        }
+
+        void AwakeTree()
+        {
+            foreach (Component component in components.ToArray())
+            {
+                MonoBehaviour behaviour = component as MonoBehaviour;
+                if (behaviour != null && !behaviour.awoken)
+                    behaviour.RunAwake();
+            }
+            foreach (Transform child in transform.children.ToArray())
+            {
+                if (child.gameObject.active)
+                    child.gameObject.AwakeTree();
+            }
         }
 
         /// <summary>
@@ -71,7 +91,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// A behaviour gets its Awake before AddComponent returns.
+        /// A behaviour gets its Awake before AddComponent returns, or once the object is active.
         /// </summary>
         public T AddComponent<T>() where T : Component
         {
@@ -83,8 +103,8 @@ namespace UnityEngine
             Component component = (Component)Activator.CreateInstance(type, true);
             Attach(component);
             MonoBehaviour behaviour = component as MonoBehaviour;
-            if (behaviour != null)
-                behaviour.Send("Awake");
+            if (behaviour != null && activeInHierarchy)
+                behaviour.RunAwake();
             return component;
         }
 

@@ -11,6 +11,13 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool started;
+        internal bool awoken;
+
+        internal void RunAwake()
+        {
+            awoken = true;
+            Send("Awake");
+        }
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
 
         /// <summary>

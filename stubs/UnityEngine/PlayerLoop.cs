@@ -28,7 +28,7 @@ namespace UnityEngine
             List<MonoBehaviour> behaviours = Behaviours();
             foreach (MonoBehaviour behaviour in behaviours)
             {
-                if (!behaviour.started && Running(behaviour))
+                if (!behaviour.started && behaviour.awoken && Running(behaviour))
                 {
                     behaviour.started = true;
                     behaviour.Send("Start");

@@ -74,7 +74,34 @@ function Record.Params(...) return {...} end
 for _, name in ipairs({'Done', 'Failed', 'NoReply', 'Unreachable'}) do
     Record[name] = function(...) print('Record.' .. name, ...) end
 end
-function Record.Listed(isMine, nextPage, list, total) print('Record.Listed', total) end";
+function Record.Listed(isMine, nextPage, list, total) print('Record.Listed', total) end
+
+Battle = {}
+function Battle.Stage(steps)
+    local blocks, drops = {}, {}
+    for i = 1, 81 do blocks[i] = {Id1 = 1000, Id2 = 2009, Id3 = 0, Id4 = 0, Id5 = 0, Id6 = 0, Id7 = 0} end
+    for i = 1, 9 do drops[i] = {DropIds = {2009}} end
+    return {StageId = 1, Name = 'battle', Step = steps, IsConditionLimit = true, IsStepLimit = true,
+        Blocks = blocks, DropBlocks = drops, SetColorNumElement = {1, 2, 3, 4},
+        Targets1 = {{Target = 2002, Num = 99, Cur = 0}}, Targets2 = {{Target = 2002, Num = 99, Cur = 0}},
+        ItemIds = {}, ItemNums = {}, PropChests = {}, Caterpillars = {}, ItemMotifs = {}, DropModels = {}, Belts = {},
+        ARollTargets = {}, BRollTargets = {}, AutoRollTargets = {},
+        ALimitTargets1 = {}, BLimitTargets1 = {}, ALimitTargets2 = {}, BLimitTargets2 = {}}
+end
+local function player() return Battle.game:IsARound() and 1 or 2 end
+local function aiMove() Battle.game:OnAiDoExchange(0) end
+local shown = {}
+for _, name in ipairs({'GameStart', 'ReceiveDoExchangeMessage', 'RequestFinishRound', 'ChangeRoundState'}) do shown[name] = Game[name] end
+function Battle.Start(seed, level, steps)
+    function Game.GameStart() shown.GameStart() aiMove() end
+    function Game.ReceiveDoExchangeMessage(a, b) shown.ReceiveDoExchangeMessage(a, b) Battle.game:HandleDoExchange(player(), a, b) end
+    function Game.RequestFinishRound() shown.RequestFinishRound() Battle.game:HandleChangeRound(player(), Battle.game:GetGameLogicsCount()) end
+    function Game.ChangeRoundState() shown.ChangeRoundState() if Battle.game:GetGameStatus() < 3 then aiMove() end end
+    Battle.game = Core.Objects.TG_GameCenter.CreateGame(TG_StageHelper.CreateStage(Battle.Stage(steps)), 1, 2, seed, level)
+    Battle.game:HandleChooseProp(true)
+    Battle.game:HandleChooseProp(false)
+    return Battle.game
+end";
 
         /// <summary>
         /// A copy of the built bundles as version 2, with Record.lua, a test script, added to the
