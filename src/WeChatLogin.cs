@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using cn.sharesdk.unity3d;
-using UnityEngine.UI;
 using System.Collections;
 using LuaFramework;
 using Newtonsoft.Json;

@@ -403,6 +403,7 @@ namespace LuaFramework {
                     if (dynamicExternalAtlas.spriteList[turnIndex].name == pathList[removeIndex])
                     {
                         dynamicExternalAtlas.spriteList.RemoveAt(turnIndex);
+                        break;
                     }
                 }
 
@@ -722,7 +723,9 @@ namespace LuaFramework {
         }
 
         public TG_Stage ReadStageFromBinary(string filePath) {
-            return null;
+            using (FileStream fs = File.OpenRead(filePath)) {
+                return TG_Stage.Create(ProtoBuf.Serializer.DeserializeWithLengthPrefix<Msg.PbTGStage>(fs, ProtoBuf.PrefixStyle.Base128));
+            }
         }
 
         /// <summary>
@@ -730,7 +733,9 @@ namespace LuaFramework {
         /// </summary>
         public string[] ReadLocalStageList(string fileDir) {
             string[] fileNames = new string[0];
-            
+            if (Directory.Exists(fileDir)) {
+                fileNames = Directory.GetFiles(fileDir).Select(Path.GetFileName).OrderBy(name => name, StringComparer.Ordinal).ToArray();
+            }
             return fileNames;
         }
 

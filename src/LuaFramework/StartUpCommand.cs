@@ -3,7 +3,7 @@ using LuaFramework;
 
 /// <summary>
 /// Run once by AppFacade.StartUp: sends socket packets to SocketCommand, and adds the managers to the GameManager object under their
-/// ManagerName names, EntryLoader and SoundManager before GameManager, whose Awake fetches both,
+/// ManagerName names (ShareInterface and WeChatLogin use the ShareSDK the scene puts there), EntryLoader and SoundManager before GameManager, whose Awake fetches both,
 /// and GameManager last.
 /// </summary>
 public class StartUpCommand : ControllerCommand {
@@ -19,6 +19,9 @@ public class StartUpCommand : ControllerCommand {
         AppFacade.Instance.AddManager<ChannelManager>(ManagerName.Channel);
         AppFacade.Instance.AddManager<UpFile>(ManagerName.UpFile);
         AppFacade.Instance.AddManager<PlatformMsgManager>(ManagerName.PlatformMsg);
+        AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
+        AppFacade.Instance.AddManager<ShareInterface>(ManagerName.ShareInterface);
+        AppFacade.Instance.AddManager<WeChatLogin>(ManagerName.WeChatLogin);
         AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Security.Cryptography;
+using DG.Tweening;
 using UnityEngine;
 
 namespace LuaFramework {
@@ -107,6 +108,29 @@ namespace LuaFramework {
                 b = rest;
             }
             return a;
+        }
+
+        /// <summary>
+        /// Tweens the object to the position over the duration, in local or world space, played
+        /// for the loops of the loop type.
+        /// </summary>
+        public static void Move(GameObject go, Vector3 position, float duration, bool isLocal, int loops, int loopType) {
+            Tweener tween = isLocal ? go.transform.DOLocalMove(position, duration) : go.transform.DOMove(position, duration);
+            tween.SetLoops(loops, (LoopType)loopType);
+        }
+
+        static bool logWriting;
+
+        /// <summary>
+        /// From now on every log message is also appended to log.txt under persistentDataPath.
+        /// </summary>
+        public static void OpenLogWrite() {
+            if (logWriting) {
+                return;
+            }
+            logWriting = true;
+            Application.logMessageReceived += (condition, stackTrace, type) =>
+                File.AppendAllText(Application.persistentDataPath + "/log.txt", type + ": " + condition + "\n");
         }
 
         public static void LogException(string message) {

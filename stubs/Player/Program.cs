@@ -66,8 +66,8 @@ namespace Player
 
         /// <summary>
         /// Lays out the data paths, builds the bundles into StreamingAssets and creates the scene:
-        /// the objects the code finds by name, "GameManager" with Main and the loading panel
-        /// under GUI/Camera, and "EffectRoot". The frames are PlayerLoop's.
+        /// the objects the code finds by name, "GameManager" with the sharing SDK, Main and the
+        /// loading panel under GUI/Camera, and "EffectRoot". The frames are PlayerLoop's.
         /// </summary>
         public static void Start(string dataPath, string persistentDataPath)
         {
@@ -82,6 +82,7 @@ namespace Player
             camera.AddComponent<Camera>();
             Child(camera, "LoadingPanel").AddComponent<UILoading>();
             new GameObject("EffectRoot");
+            game.AddComponent<cn.sharesdk.unity3d.ShareSDK>();
             game.AddComponent<LuaFramework.Main>();
         }
 

@@ -55,6 +55,13 @@ namespace UnityEngine
         {
             Debug.Log("OpenURL " + url);
         }
+
+        /// <summary>
+        /// There is no renderer, so no picture is taken.
+        /// </summary>
+        public static void CaptureScreenshot(string filename)
+        {
+        }
     }
 
     public static class SleepTimeout

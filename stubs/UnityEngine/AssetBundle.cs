@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (not Unity's code): an asset bundle. A .unity3d file here is a zip
 // archive with one entry per asset, named by the asset's file name; an asset is found by that name
 // with or without its extension. A text entry (.txt .xml .lua .bytes .json) loads as a TextAsset,
-// a .png as a Texture2D, anything else as a blank placeholder GameObject of that name.
+// a .png as a Texture2D, anything else as a placeholder GameObject of that name: blank, with the
+// scripts its file names, one full type name a line.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -62,12 +63,33 @@ namespace UnityEngine
                 }
                 else
                 {
-                    asset = new GameObject(name, false);
+                    GameObject go = new GameObject(name, false);
+                    foreach (string script in System.Text.Encoding.UTF8.GetString(bytes.ToArray()).Split('\n'))
+                    {
+                        Type component = FindType(script.Trim());
+                        if (component != null)
+                            go.AddComponent(component);
+                    }
+                    asset = go;
                 }
                 if (type.IsInstanceOfType(asset))
                 {
                     asset.name = name;
                     return asset;
+                }
+            }
+            return null;
+        }
+
+        static Type FindType(string name)
+        {
+            if (name.Length > 0)
+            {
+                foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    Type type = assembly.GetType(name);
+                    if (type != null)
+                        return type;
                 }
             }
             return null;

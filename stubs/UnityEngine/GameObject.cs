@@ -33,6 +33,13 @@ namespace UnityEngine
 
         public int layer { get; set; }
 
+        public string tag = "Untagged";
+
+        public bool CompareTag(string tag)
+        {
+            return this.tag == tag;
+        }
+
         public bool activeSelf
         {
             get { return active; }
@@ -98,7 +105,7 @@ namespace UnityEngine
             return (T)AddComponent(typeof(T));
         }
 
-        Component AddComponent(Type type)
+        internal Component AddComponent(Type type)
         {
             Component component = (Component)Activator.CreateInstance(type, true);
             Attach(component);
@@ -119,6 +126,20 @@ namespace UnityEngine
             foreach (Component component in components)
             {
                 T found = component as T;
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The first such component on this object or the nearest of its parents.
+        /// </summary>
+        public T GetComponentInParent<T>() where T : class
+        {
+            for (Transform t = transform; t != null; t = t.parent)
+            {
+                T found = t.gameObject.GetComponent<T>();
                 if (found != null)
                     return found;
             }

@@ -10,8 +10,40 @@ namespace UnityEngine
         Escape = 27,
     }
 
+    public enum TouchPhase
+    {
+        Began,
+        Moved,
+        Stationary,
+        Ended,
+        Canceled,
+    }
+
+    public struct Touch
+    {
+        public Vector2 position;
+        public TouchPhase phase;
+    }
+
     public static class Input
     {
+        /// <summary>
+        /// The fingers on the screen this frame.
+        /// </summary>
+        public static readonly List<Touch> touches = new List<Touch>();
+
+        public static Vector3 mousePosition;
+
+        public static int touchCount
+        {
+            get { return touches.Count; }
+        }
+
+        public static Touch GetTouch(int index)
+        {
+            return touches[index];
+        }
+
         /// <summary>
         /// The keys that went down this frame.
         /// </summary>

@@ -40,6 +40,11 @@ namespace UnityEngine
                 parent.children.Add(this);
         }
 
+        public Vector3 InverseTransformPoint(Vector3 position)
+        {
+            return position - this.position;
+        }
+
         public Transform GetChild(int index)
         {
             return children[index];

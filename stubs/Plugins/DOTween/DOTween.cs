@@ -360,6 +360,11 @@ namespace DG.Tweening
             return Move(target, duration, () => target.localPosition, start => endValue, v => target.localPosition = v);
         }
 
+        public static Tweener DOMove(this Transform target, Vector3 endValue, float duration)
+        {
+            return Move(target, duration, () => target.position, start => endValue, v => target.position = v);
+        }
+
         public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration)
         {
             return Move(target, duration, () => target.localPosition, start => new Vector3(start.x, endValue, start.z), v => target.localPosition = v);

@@ -1,6 +1,7 @@
 // Stand-in for the "LZ4 for Unity" plug-in (not its code), on the NuGet package
 // K4os.Compression.LZ4: an LZ4 block, with the uncompressed length after it when asked for.
 using System;
+using System.IO;
 using K4os.Compression.LZ4;
 
 public static class LZ4
@@ -26,7 +27,8 @@ public static class LZ4
         int sourceLength = useFooter ? inBuffer.Length - 4 : inBuffer.Length;
         int length = useFooter ? BitConverter.ToInt32(inBuffer, sourceLength) : customLength;
         byte[] target = new byte[length];
-        LZ4Codec.Decode(inBuffer, 0, sourceLength, target, 0, length);
+        if (LZ4Codec.Decode(inBuffer, 0, sourceLength, target, 0, length) != length)
+            throw new InvalidDataException("not LZ4 data of that length");
         return target;
     }
 }
