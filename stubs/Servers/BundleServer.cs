@@ -3,13 +3,11 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Threading;
 
 namespace Servers
 {
-    public class BundleServer : IDisposable
+    public class BundleServer : HttpServer
     {
-        readonly HttpListener listener = new HttpListener();
         readonly string folder;
 
         /// <summary>
@@ -18,44 +16,20 @@ namespace Servers
         public BundleServer(string prefix, string folder)
         {
             this.folder = Path.GetFullPath(folder);
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            new Thread(Serve) { IsBackground = true }.Start();
+            Start(prefix);
         }
 
-        void Serve()
+        protected override void Respond(HttpListenerRequest request, HttpListenerResponse response)
         {
-            try
+            string path = Path.GetFullPath(Path.Combine(folder, Uri.UnescapeDataString(request.Url.AbsolutePath).TrimStart('/')));
+            if (!path.StartsWith(folder, StringComparison.Ordinal) || !File.Exists(path))
             {
-                while (true)
-                {
-                    HttpListenerContext context = listener.GetContext();
-                    string path = Path.GetFullPath(Path.Combine(folder, Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/')));
-                    using (HttpListenerResponse response = context.Response)
-                    {
-                        response.KeepAlive = false;
-                        if (!path.StartsWith(folder, StringComparison.Ordinal) || !File.Exists(path))
-                        {
-                            response.StatusCode = 404;
-                            continue;
-                        }
-                        byte[] body = File.ReadAllBytes(path);
-                        response.ContentLength64 = body.Length;
-                        response.OutputStream.Write(body, 0, body.Length);
-                    }
-                }
+                response.StatusCode = 404;
+                return;
             }
-            catch (HttpListenerException)
-            {
-            }
-            catch (ObjectDisposedException)
-            {
-            }
-        }
-
-        public void Dispose()
-        {
-            listener.Close();
+            byte[] body = File.ReadAllBytes(path);
+            response.ContentLength64 = body.Length;
+            response.OutputStream.Write(body, 0, body.Length);
         }
     }
 }

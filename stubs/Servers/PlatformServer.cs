@@ -10,13 +10,11 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.Json.Nodes;
-using System.Threading;
 
 namespace Servers
 {
-    public class PlatformServer : IDisposable
+    public class PlatformServer : HttpServer
     {
-        readonly HttpListener listener = new HttpListener();
         readonly string gameAddress;
         readonly int gamePort;
         readonly Dictionary<string, string> passwords = new Dictionary<string, string>();
@@ -33,39 +31,20 @@ namespace Servers
         {
             this.gameAddress = gameAddress;
             this.gamePort = gamePort;
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            new Thread(Serve) { IsBackground = true }.Start();
+            Start(prefix);
         }
 
-        void Serve()
+        protected override void Respond(HttpListenerRequest request, HttpListenerResponse response)
         {
-            try
-            {
-                while (true)
-                {
-                    HttpListenerContext context = listener.GetContext();
-                    string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                    string route = context.Request.Url.AbsolutePath.Trim('/');
-                    string reply;
-                    lock (passwords)
-                        reply = route == "LocalGetUpFileUrl" ? (body.Length > 0 ? Ok("") : Error("no file")) : Answer(route, Parse(body));
-                    byte[] bytes = Encoding.UTF8.GetBytes(reply);
-                    using (HttpListenerResponse response = context.Response)
-                    {
-                        response.KeepAlive = false;
-                        response.ContentType = "application/json; charset=utf-8";
-                        response.ContentLength64 = bytes.Length;
-                        response.OutputStream.Write(bytes, 0, bytes.Length);
-                    }
-                }
-            }
-            catch (HttpListenerException)
-            {
-            }
-            catch (ObjectDisposedException)
-            {
-            }
+            string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
+            string route = request.Url.AbsolutePath.Trim('/');
+            string reply;
+            lock (passwords)
+                reply = route == "LocalGetUpFileUrl" ? (body.Length > 0 ? Ok("") : Error("no file")) : Answer(route, Parse(body));
+            byte[] bytes = Encoding.UTF8.GetBytes(reply);
+            response.ContentType = "application/json; charset=utf-8";
+            response.ContentLength64 = bytes.Length;
+            response.OutputStream.Write(bytes, 0, bytes.Length);
         }
 
         /// <summary>
@@ -228,11 +207,6 @@ namespace Servers
                 default:
                     return Error("unknown " + route);
             }
-        }
-
-        public void Dispose()
-        {
-            listener.Close();
         }
     }
 }

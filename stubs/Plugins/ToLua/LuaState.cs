@@ -39,16 +39,19 @@ local function find(mt, k, field)
         mt = rawget(mt, '.base')
     end
 end
-function t.index(obj, k)
-    local mt = getmetatable(obj)
+local function get(mt, obj, k)
     while mt do
         local v = rawget(mt, k)
-        if v ~= nil then return v end
+        if v ~= nil then return true, v end
         local g = rawget(mt, '.get')[k]
-        if g then return g(obj) end
+        if g then return true, g(obj) end
         mt = rawget(mt, '.base')
     end
-    error('field or property ' .. tostring(k) .. ' does not exist', 2)
+end
+function t.index(obj, k)
+    local found, v = get(getmetatable(obj), obj, k)
+    if not found then error('field or property ' .. tostring(k) .. ' does not exist', 2) end
+    return v
 end
 function t.newindex(obj, k, v)
     local s = find(getmetatable(obj), k, '.set')
@@ -57,14 +60,8 @@ function t.newindex(obj, k, v)
 end
 t.class = {
     __index = function(c, k)
-        local mt = c
-        while mt do
-            local v = rawget(mt, k)
-            if v ~= nil then return v end
-            local g = rawget(mt, '.get')[k]
-            if g then return g(c) end
-            mt = rawget(mt, '.base')
-        end
+        local _, v = get(c, c, k)
+        return v
     end,
     __newindex = function(c, k, v)
         local s = find(c, k, '.set')
