@@ -150,6 +150,14 @@ end";
             ClearLog();
         }
 
+        /// <summary>
+        /// Runs a chunk of Lua and gives back its results.
+        /// </summary>
+        public object[] DoString(string chunk)
+        {
+            return ((LuaInterface.LuaFunction)Lua.CallFunction("load", chunk)[0]).Call();
+        }
+
         public void ClearLog()
         {
             lock (Log) Log.Clear();

@@ -32,11 +32,10 @@ namespace Game.Tests
         /// </summary>
         TG_Stage EditedStage()
         {
-            LuaFunction chunk = (LuaFunction)game.Lua.CallFunction("load", @"local s = Battle.Stage(25)
+            return TG_StageHelper.CreateStage((LuaTable)game.DoString(@"local s = Battle.Stage(25)
                 s.StageId, s.Name, s.Dec = 77, 'saved', 'made in the editor'
                 s.Blocks[41].Id3 = 3001; s.DropBlocks[2].DropIds = {2001, 2003}
-                return s")[0];
-            return TG_StageHelper.CreateStage((LuaTable)chunk.Call()[0]);
+                return s")[0]);
         }
 
         static void AssertSameStage(TG_Stage expected, TG_Stage actual)

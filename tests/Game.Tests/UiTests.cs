@@ -19,16 +19,6 @@ namespace Game.Tests
             game.RestartLua();
         }
 
-        void Lua(string chunk)
-        {
-            ((LuaFunction)game.Lua.CallFunction("load", chunk)[0]).Call();
-        }
-
-        LuaFunction Function(string name)
-        {
-            return (LuaFunction)((LuaFunction)game.Lua.CallFunction("load", "return " + name)[0]).Call()[0];
-        }
-
         static T Manager<T>(string name) where T : class
         {
             return AppFacade.Instance.GetManager<T>(name);
@@ -50,11 +40,11 @@ namespace Game.Tests
         public void APanelIsCreatedFromItsBundleHandedToLuaAndClosed()
         {
             Bundle("TestPanel", "TestPanel.prefab", string.Empty);
-            Lua(@"TestPanel = {Awake = function(go) print('TestPanel.Awake') end}
+            game.DoString(@"TestPanel = {Awake = function(go) print('TestPanel.Awake') end}
                   function Record.Panel(go) print('Record.Panel', go == nil) end");
             PanelManager panels = Manager<PanelManager>(ManagerName.Panel);
 
-            panels.CreatePanel("TestPanel", Function("Record.Panel"));
+            panels.CreatePanel("TestPanel", (LuaFunction)game.DoString("return Record.Panel")[0]);
 
             Assert.True(game.Logged("TestPanel.Awake"));
             Assert.True(game.Logged("Record.Panel\tfalse"));
@@ -89,9 +79,8 @@ namespace Game.Tests
             guide.UIid = 0;
             guide.stepId = 0;
             guide.GuideProgress = 0;
-            Lua(@"function Record.Guide() return {CompleteCbScript = 'Record', CompleteCbFunction = 'Done',
-                  CompleteCbFunctionParam = {PlatformMsgCBParam = true}, FailCbScript = 'Record', FailCbFunction = 'Failed'} end");
-            LuaTable callbacks = (LuaTable)game.Lua.CallFunction("Record.Guide")[0];
+            LuaTable callbacks = (LuaTable)game.DoString(@"return {CompleteCbScript = 'Record', CompleteCbFunction = 'Done',
+                  CompleteCbFunctionParam = {PlatformMsgCBParam = true}, FailCbScript = 'Record', FailCbFunction = 'Failed'}")[0];
 
             guide.CurrUiName(string.Empty);
             guide.SetStartGuideCallBack(callbacks);
@@ -123,7 +112,7 @@ namespace Game.Tests
         [Fact]
         public void AShareAndAWeChatLogInReachLuaWithTheServiceFailure()
         {
-            Lua(@"LoginCtrl = {GetWeChatCannMethod = function() print('LoginCtrl.GetWeChatCannMethod') end}
+            game.DoString(@"LoginCtrl = {GetWeChatCannMethod = function() print('LoginCtrl.GetWeChatCannMethod') end}
                   WithdrawCtrl = {GetWithdrawAuthorizationCannMethod = function() print('WithdrawCtrl.Cancelled') end}");
             Manager<ShareInterface>(ManagerName.ShareInterface).ShareImage((int)PlatformType.WeChat, 2, "level", "player", "", "");
             Assert.True(game.Logged("Game.ShareSDKCallBack\t" + (int)ResponseState.Fail + "\t2"));
