@@ -159,9 +159,7 @@ namespace LuaFramework {
             chineseStr = chineseTxt;
             if (fontList != null)
             {
-                // The loop starts at 1 and stops before Length, so the last entry of the 1-based
-                // Lua table is never loaded. With a 3-entry table only fonts 1 and 2 are primed.
-                for (int i = 1; i < fontList.Length; i++)
+                for (int i = 1; i <= fontList.Length; i++)
                 {
                     bundelName = Convert.ToString(fontList[i]);
                     baseFont = (Font)baseUIBundle.Load(bundelName);

@@ -1,6 +1,7 @@
 // Stand-in for the game's platform API (sign-in, social, billing and uploads; not its code). It
 // answers each URL of main.UrlConfig, named by the last part of its path, in the shape the client
-// parses: JSON {"msg": "ok" or the error, "result": ...}. Accounts and comments are kept in memory.
+// parses: JSON {"msg": "ok" or the error, "result": ...}. Accounts and comments are kept in memory,
+// plain uploads in the server's folder.
 // Log-in answers the game server's address and port. Billing answers unpaid, unless a test's own
 // call sets paid.
 using System;
@@ -10,6 +11,8 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.WebUtilities;
+using Microsoft.Net.Http.Headers;
 
 namespace Servers
 {
@@ -20,6 +23,8 @@ namespace Servers
         readonly Dictionary<string, string> passwords = new Dictionary<string, string>();
         readonly List<JsonObject> comments = new List<JsonObject>();
         readonly Dictionary<string, List<JsonObject>> replies = new Dictionary<string, List<JsonObject>>();
+        readonly Dictionary<string, HashSet<string>> likes = new Dictionary<string, HashSet<string>>();
+        readonly string uploads;
         int nextId;
 
         /// <summary>
@@ -27,24 +32,54 @@ namespace Servers
         /// </summary>
         public bool paid;
 
-        public PlatformServer(string prefix, string gameAddress, int gamePort)
+        /// <summary>
+        /// uploads is the folder a plain upload is kept in, as its folder/file name.
+        /// </summary>
+        public PlatformServer(string prefix, string gameAddress, int gamePort, string uploads)
         {
             this.gameAddress = gameAddress;
             this.gamePort = gamePort;
+            this.uploads = uploads;
             Start(prefix);
         }
 
         protected override void Respond(HttpListenerRequest request, HttpListenerResponse response)
         {
-            string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
             string route = request.Url.AbsolutePath.Trim('/');
             string reply;
-            lock (passwords)
-                reply = route == "LocalGetUpFileUrl" ? (body.Length > 0 ? Ok("") : Error("no file")) : Answer(route, Parse(body));
+            if (route == "LocalGetUpFileUrl")
+                reply = Upload(request);
+            else
+                lock (passwords)
+                    reply = Answer(route, Parse(new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd()));
             byte[] bytes = Encoding.UTF8.GetBytes(reply);
             response.ContentType = "application/json; charset=utf-8";
             response.ContentLength64 = bytes.Length;
             response.OutputStream.Write(bytes, 0, bytes.Length);
+        }
+
+        /// <summary>
+        /// A plain upload: a multipart form of the folder ("path") and the file, which is kept.
+        /// </summary>
+        string Upload(HttpListenerRequest request)
+        {
+            MultipartReader reader = new MultipartReader(HeaderUtilities.RemoveQuotes(MediaTypeHeaderValue.Parse(request.ContentType).Boundary).Value, request.InputStream);
+            string folder = string.Empty;
+            MultipartSection section;
+            while ((section = reader.ReadNextSectionAsync().Result) != null)
+            {
+                ContentDispositionHeaderValue disposition = ContentDispositionHeaderValue.Parse(section.ContentDisposition);
+                if (HeaderUtilities.RemoveQuotes(disposition.Name) == "path")
+                    folder = new StreamReader(section.Body).ReadToEnd();
+                if (!disposition.FileName.HasValue)
+                    continue;
+                string file = Path.Combine(uploads, folder, HeaderUtilities.RemoveQuotes(disposition.FileName).Value);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                using (FileStream stored = File.Create(file))
+                    section.Body.CopyTo(stored);
+                return Ok("");
+            }
+            return Error("no file");
         }
 
         /// <summary>
@@ -167,8 +202,15 @@ namespace Servers
                     JsonObject liked = comments.FirstOrDefault(c => c["id"].ToString() == Field(request, "comments_id"));
                     if (liked == null)
                         return Error("no such comment");
-                    liked["praisecnt"] = (int)liked["praisecnt"] + 1;
-                    return Ok(new JsonObject { ["praise_status"] = 1 });
+                    HashSet<string> likers;
+                    if (!likes.TryGetValue(liked["id"].ToString(), out likers))
+                        likes[liked["id"].ToString()] = likers = new HashSet<string>();
+                    // Liking again takes the like back.
+                    bool praised = !likers.Remove(Field(request, "player_id"));
+                    if (praised)
+                        likers.Add(Field(request, "player_id"));
+                    liked["praisecnt"] = likers.Count;
+                    return Ok(new JsonObject { ["praise_status"] = praised });
                 case "LocalAddStoryCommentReplyUrl":
                     string commentId = Field(request, "comments_id");
                     JsonObject parent = comments.FirstOrDefault(c => c["id"].ToString() == commentId);

@@ -1,7 +1,8 @@
 // Stand-ins for the game's servers (not their code), on this machine, where the client's settings
 // under the data folder (default Assets) point: the game server at Config/socket.txt's address and
 // port, the bundle server at line 2 of Config/config.txt, serving the built StreamingAssets, and
-// the platform API at the host of the Config/main.UrlConfig.xml rows.
+// the platform API at the host of the Config/main.UrlConfig.xml rows, keeping plain uploads in the
+// temp folder's PlatformUploads.
 //
 //   dotnet run --project stubs/Servers [--data DIR]
 using System;
@@ -34,7 +35,7 @@ namespace Servers
             string bundleUrl = File.ReadAllLines(Path.Combine(data, "Config", "config.txt"))[1].Split(',')[1];
             using (GameServer game = new GameServer(address, port))
             using (new BundleServer(bundleUrl, Path.Combine(data, "StreamingAssets")))
-            using (new PlatformServer(platformUrl, address, game.Port))
+            using (new PlatformServer(platformUrl, address, game.Port, Path.Combine(Path.GetTempPath(), "PlatformUploads")))
             {
                 Console.WriteLine("platform API on " + platformUrl);
                 Console.WriteLine("game server on " + address + ":" + game.Port);

@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine (not Unity's code): an asset bundle. A .unity3d file here is a zip
 // archive with one entry per asset, named by the asset's file name; an asset is found by that name
 // with or without its extension. A text entry (.txt .xml .lua .bytes .json) loads as a TextAsset,
-// a .png as a Texture2D, anything else as a placeholder GameObject of that name: blank, with the
-// scripts its file names, one full type name a line.
+// a .png as a Texture2D, a .ttf or .otf as a blank Font, anything else as a placeholder GameObject
+// of that name: blank, with the scripts its file names, one full type name a line.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -50,28 +50,7 @@ namespace UnityEngine
                 MemoryStream bytes = new MemoryStream();
                 using (Stream stream = entry.Open())
                     stream.CopyTo(bytes);
-                Object asset;
-                if (Array.IndexOf(TextExtensions, extension.ToLowerInvariant()) >= 0)
-                {
-                    asset = new TextAsset(bytes.ToArray());
-                }
-                else if (extension.ToLowerInvariant() == ".png")
-                {
-                    Texture2D texture = new Texture2D(0, 0);
-                    texture.LoadImage(bytes.ToArray());
-                    asset = texture;
-                }
-                else
-                {
-                    GameObject go = new GameObject(name, false);
-                    foreach (string script in System.Text.Encoding.UTF8.GetString(bytes.ToArray()).Split('\n'))
-                    {
-                        Type component = FindType(script.Trim());
-                        if (component != null)
-                            go.AddComponent(component);
-                    }
-                    asset = go;
-                }
+                Object asset = FromFile(name, extension, bytes.ToArray());
                 if (type.IsInstanceOfType(asset))
                 {
                     asset.name = name;
@@ -79,6 +58,32 @@ namespace UnityEngine
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// The asset a file of this extension holds, the way a bundle or the player's Resources gives it.
+        /// </summary>
+        internal static Object FromFile(string name, string extension, byte[] bytes)
+        {
+            extension = extension.ToLowerInvariant();
+            if (Array.IndexOf(TextExtensions, extension) >= 0)
+                return new TextAsset(bytes);
+            if (extension == ".ttf" || extension == ".otf")
+                return new Font();
+            if (extension == ".png")
+            {
+                Texture2D texture = new Texture2D(0, 0);
+                texture.LoadImage(bytes);
+                return texture;
+            }
+            GameObject go = new GameObject(name, false);
+            foreach (string script in System.Text.Encoding.UTF8.GetString(bytes).Split('\n'))
+            {
+                Type component = FindType(script.Trim());
+                if (component != null)
+                    go.AddComponent(component);
+            }
+            return go;
         }
 
         static Type FindType(string name)

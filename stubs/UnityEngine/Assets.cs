@@ -70,12 +70,22 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Assets built into the player: none are, so Load finds nothing.
+    /// Assets built into the player: the files under the data folder's Resources, found by their
+    /// path there without the extension, and loaded as a bundle's asset of that file is.
     /// </summary>
     public static class Resources
     {
         public static Object Load(string path)
         {
+            string folder = System.IO.Path.Combine(Application.dataPath, "Resources", System.IO.Path.GetDirectoryName(path));
+            if (!System.IO.Directory.Exists(folder))
+                return null;
+            foreach (string file in System.IO.Directory.GetFiles(folder, System.IO.Path.GetFileName(path) + ".*"))
+            {
+                Object asset = AssetBundle.FromFile(path, System.IO.Path.GetExtension(file), System.IO.File.ReadAllBytes(file));
+                asset.name = System.IO.Path.GetFileName(path);
+                return asset;
+            }
             return null;
         }
     }

@@ -16,5 +16,10 @@ namespace UnityEngine
         {
             get { return Encoding.UTF8.GetString(bytes); }
         }
+
+        public override string ToString()
+        {
+            return text;
+        }
     }
 }

@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
 using Core.Objects;
 using LuaInterface;
 using Msg;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -51,6 +53,27 @@ namespace Game.Tests
 
             Assert.Equal(first, a);
             Assert.Equal(second, b);
+        }
+
+        [Fact]
+        public void ABoardWithNoMoveIsReshuffledBeforeTheStartWithoutAnException()
+        {
+            MemoryStream bytes = new MemoryStream();
+            ProtoBuf.Serializer.Serialize(bytes, Battle.Stage(Battle.Board()));
+            List<LogType> logged = new List<LogType>();
+            Application.LogCallback record = (message, stack, type) => logged.Add(type);
+            Application.logMessageReceived += record;
+
+            TG_Game battle = TG_GameCenter.CreateGame(TG_StageHelper.CreateStage(1, new LuaByteBuffer(bytes.ToArray())), Battle.A, Battle.B, 7, (int)AILevel.AI_Simple);
+            battle.HandleChooseProp(true);
+            battle.HandleChooseProp(false);
+            bool started = game.RunUntil(() => game.LoggedStart("Game.GameStart"));
+            game.RunUntil(() => false, 1);
+            Application.logMessageReceived -= record;
+
+            Assert.True(started);
+            Assert.True(game.LoggedStart("Game.RefreshStage"));
+            Assert.DoesNotContain(LogType.Exception, logged);
         }
 
         [Fact]

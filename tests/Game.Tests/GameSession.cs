@@ -39,7 +39,7 @@ namespace Game.Tests
             Application.logMessageReceived += (message, stack, type) => { lock (Log) Log.Add(message); };
             Player.Program.Start(Assets, Persistent);
             string[] socket = File.ReadAllLines(Path.Combine(Assets, "Config", "socket.txt"));
-            Platform = new PlatformServer(Servers.Program.PlatformUrl(Assets), socket[0].Split(',')[1], int.Parse(socket[1].Split(',')[1]));
+            Platform = new PlatformServer(Servers.Program.PlatformUrl(Assets), socket[0].Split(',')[1], int.Parse(socket[1].Split(',')[1]), Path.Combine(Persistent, "uploads"));
             UILoading loading = GameObject.Find("GameManager/GUI/Camera/LoadingPanel").GetComponent<UILoading>();
             UpdateFailedOffered = RunUntil(() => loading.isUpdateFailedShown);
 
@@ -74,7 +74,7 @@ function Record.Params(...) return {...} end
 for _, name in ipairs({'Done', 'Failed', 'NoReply', 'Unreachable'}) do
     Record[name] = function(...) print('Record.' .. name, ...) end
 end
-function Record.Listed(isMine, nextPage, list, total) print('Record.Listed', total) end
+function Record.Listed(isMine, nextPage, list, total) Record.list = list print('Record.Listed', total) end
 
 Battle = {}
 function Battle.Stage(steps)

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using Core.Objects;
 using System.Net;
 using System.Net.Sockets;
 using LuaFramework;
@@ -61,7 +63,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ACommentAddedIsListedBack()
+        public void ACommentAddedIsListedBackAndALikeIsTakenBackByTheNext()
         {
             Platform.AddDiscuss("story7", 1, "42", "player", "head_1", "1", "first!", "Record", "Done", "Failed");
             Assert.True(game.LoggedStart("Record.Done"));
@@ -69,6 +71,11 @@ namespace Game.Tests
             Platform.GetDiscussList("story7", 1, 1, 1, 10, "42", "0", "Record", "Listed");
 
             Assert.True(game.Logged("Record.Listed\t1"));
+            string id = ((List<TGDiscussInfo>)game.DoString("return Record.list")[0])[0].DiscussID;
+            game.ClearLog();
+            Platform.DiscussZan(id, "43", "fan", "head_2", "Record", "Done");
+            Platform.DiscussZan(id, "43", "fan", "head_2", "Record", "Done");
+            Assert.Equal(new[] { "Record.Done\ttrue", "Record.Done\tfalse" }, game.Log.FindAll(line => line.StartsWith("Record.Done")));
         }
 
         [Fact]
@@ -82,7 +89,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnUploadStoresTheFileAndCallsBackWithItsUuid()
+        public void AnUploadStoresTheFileAndCallsBackWithItsUuidAndThePlainUploadKeepsItOnTheServer()
         {
             string file = Path.Combine(game.Persistent, "voice.wav");
             File.WriteAllText(file, "voice");
@@ -92,6 +99,10 @@ namespace Game.Tests
 
             string uuid = game.Log.Find(line => line.StartsWith("Record.Done\tparam\t")).Split('\t')[2];
             Assert.Equal("voice", File.ReadAllText(Path.Combine(game.Persistent, "oss", "game", "record", uuid + ".wav")));
+            game.ClearLog();
+            UpFile.Instance.LocalUpLoad();
+            Assert.True(game.RunUntil(() => game.Logged("Record.Done\tparam\t" + uuid)));
+            Assert.Equal("voice", File.ReadAllText(Path.Combine(game.Persistent, "uploads", "record", uuid + ".wav")));
         }
 
         [Fact]

@@ -132,6 +132,14 @@ namespace Game.Tests
             Assert.DoesNotContain(external.spriteList, s => s.name.StartsWith("res_"));
         }
 
+        [Fact]
+        public void EveryFontOfTheLuaTableIsPrimedWithTheGameCharacters()
+        {
+            Res.FixBrokenWord((LuaTable)game.Lua.CallFunction("Record.Params", "BaseFont.ttf", "BaseFont")[0]);
+
+            Assert.Equal("BaseFont", Res.baseFont.name);
+        }
+
         /// <summary>
         /// A valid PNG of transparent RGBA pixels: signature, IHDR, zlib IDAT and IEND.
         /// </summary>

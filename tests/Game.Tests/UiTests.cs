@@ -1,3 +1,4 @@
+using System.Collections;
 using System.IO;
 using System.IO.Compression;
 using cn.sharesdk.unity3d;
@@ -110,9 +111,10 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AShareAndAWeChatLogInReachLuaWithTheServiceFailure()
+        public void AShareAndAWeChatLogInReachLuaWithTheServiceFailureOrTheQueuedSignIn()
         {
-            game.DoString(@"LoginCtrl = {GetWeChatCannMethod = function() print('LoginCtrl.GetWeChatCannMethod') end}
+            game.DoString(@"LoginCtrl = {GetWeChatCannMethod = function() print('LoginCtrl.GetWeChatCannMethod') end,
+                  GetWeChatInfo = function(...) print('LoginCtrl.GetWeChatInfo', ...) end}
                   WithdrawCtrl = {GetWithdrawAuthorizationCannMethod = function() print('WithdrawCtrl.Cancelled') end}");
             Manager<ShareInterface>(ManagerName.ShareInterface).ShareImage((int)PlatformType.WeChat, 2, "level", "player", "", "");
             Assert.True(game.Logged("Game.ShareSDKCallBack\t" + (int)ResponseState.Fail + "\t2"));
@@ -120,12 +122,16 @@ namespace Game.Tests
             WeChatLogin login = Manager<WeChatLogin>(ManagerName.WeChatLogin);
             login.WeChatLoging(1);
             Assert.False(game.LoggedStart("LoginCtrl"));
-            ShareSDK.answers.Enqueue(ResponseState.Success);
+            ShareSDK.answers.Enqueue((ResponseState.Success, new Hashtable()));
             login.WeChatLoging(1);
             Assert.True(game.Logged("LoginCtrl.GetWeChatCannMethod"));
-            ShareSDK.answers.Enqueue(ResponseState.Success);
+            ShareSDK.answers.Enqueue((ResponseState.Success, new Hashtable()));
             login.WeChatLoging(0);
             Assert.True(game.Logged("WithdrawCtrl.Cancelled"));
+            ShareSDK.answers.Enqueue((ResponseState.Success, new Hashtable()));
+            ShareSDK.answers.Enqueue((ResponseState.Success, new Hashtable { { "openid", "o7" }, { "nickname", "player" } }));
+            login.WeChatLoging(1);
+            Assert.True(game.Logged("LoginCtrl.GetWeChatInfo\to7\tWX"));
         }
     }
 }

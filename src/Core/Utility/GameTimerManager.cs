@@ -61,7 +61,7 @@ namespace Core.Utility
             if (timer != null)
             {
                 mTimers.Remove(timer);
-                timer.callBack();
+                if (timer.callBack != null) timer.callBack();
             }
         }
 
@@ -86,7 +86,7 @@ namespace Core.Utility
                 {
                     mTimers.Remove(timer);
                 }
-                timer.callBack();
+                if (timer.callBack != null) timer.callBack();
             }
         }
     }

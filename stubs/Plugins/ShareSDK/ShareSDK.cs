@@ -1,6 +1,6 @@
 // Stand-in for ShareSDK (a sign-in and sharing service; not its code). There is no service
 // behind it: every request is answered at once on its handler with a failure, unless a test has
-// queued another answer.
+// queued another answer and its data.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -62,9 +62,9 @@ namespace cn.sharesdk.unity3d
         public EventHandler shareHandler;
 
         /// <summary>
-        /// The answers the next requests get, in order; only a test queues them.
+        /// The answers the next requests get, in order, with their data; only a test queues them.
         /// </summary>
-        public static readonly Queue<ResponseState> answers = new Queue<ResponseState>();
+        public static readonly Queue<(ResponseState state, Hashtable data)> answers = new Queue<(ResponseState state, Hashtable data)>();
 
         int reqID;
 
@@ -90,15 +90,10 @@ namespace cn.sharesdk.unity3d
 
         int Reply(EventHandler handler, PlatformType platform)
         {
-            ResponseState state = answers.Count > 0 ? answers.Dequeue() : ResponseState.Fail;
-            Hashtable data = new Hashtable();
-            if (state == ResponseState.Fail)
-            {
-                data["msg"] = "no sign-in or sharing service";
-                data["stack"] = string.Empty;
-            }
+            (ResponseState state, Hashtable data) answer = answers.Count > 0 ? answers.Dequeue()
+                : (ResponseState.Fail, new Hashtable { { "msg", "no sign-in or sharing service" }, { "stack", string.Empty } });
             if (handler != null)
-                handler(++reqID, state, platform, data);
+                handler(++reqID, answer.state, platform, answer.data);
             return reqID;
         }
     }
