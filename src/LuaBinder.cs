@@ -10,6 +10,7 @@ public static class LuaBinder
 	{
 		L.BeginModule(null);
 		CheckNetQualityWrap.Register(L);
+		EntryLoaderWrap.Register(L);
 		TG_PbItemHelperWrap.Register(L);
 		TG_StageHelperWrap.Register(L);
 		L.BeginModule("Core");
@@ -21,8 +22,10 @@ public static class LuaBinder
 		Core_Objects_TG_GameCenterWrap.Register(L);
 		Core_Objects_TG_GameWrap.Register(L);
 		Core_Objects_TG_ItemBirdWrap.Register(L);
+		Core_Objects_TG_MotifGroupWrap.Register(L);
 		Core_Objects_TG_PropWrap.Register(L);
 		Core_Objects_TG_StageWrap.Register(L);
+		Core_Objects_TG_StageStoryWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
 		L.BeginModule("EntryLoader");

@@ -48,6 +48,34 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ALuaChunkSavesAStoryReadsAnElementRowAndSendsAMotifGroupThroughLuaHelper()
+        {
+            using (GameServer server = new GameServer(AppConst.SocketAddress, 0))
+            {
+                Connect(server.Port);
+                string path = System.IO.Path.Combine(game.Persistent, "story.bytes").Replace('\\', '/');
+
+                object[] back = game.DoString(@"local res = LuaFramework.LuaHelper.GetResManager()
+                    local story = Core.Objects.TG_StageStory.New()
+                    story.Id, story.Name = 'story9', 'two stages'
+                    story.DoStageInThisStory:Add(TG_StageHelper.CreateStage(Battle.Stage(10)))
+                    story.DoStageInThisStory:Add(TG_StageHelper.CreateStage(Battle.Stage(20)))
+                    res:SaveStoryToBinary(story, '" + path + @"', '', '')
+                    local row = LuaFramework.LuaHelper.GetEntryLoader():GetElementConfigEntry(1)
+                    local group = Core.Objects.TG_MotifGroup.New()
+                    group.Id, group.Name = 7, 'skins'
+                    LuaFramework.LuaHelper.GetNetManager():OnNcUpdateMotifGroup(group)
+                    return res:ReadStoryDataFromBinary('" + path + @"'), row.name");
+
+                TG_StageStory story = (TG_StageStory)back[0];
+                Assert.Equal("story9", story.Id);
+                Assert.Equal(new[] { 10, 20 }, story.DoStageInThisStory.ConvertAll(stage => stage.Step));
+                Assert.Equal("ground", back[1]);
+                Assert.True(game.RunUntil(() => game.LoggedStart("Network.OnSocket\t" + (int)MsgId.N_UpdateMotifGroup + "\t")));
+            }
+        }
+
+        [Fact]
         public void ARefusedConnectionReachesOnConnectError()
         {
             TcpListener free = new TcpListener(IPAddress.Parse(AppConst.SocketAddress), 0);

@@ -1,6 +1,7 @@
 // Stand-in for ToLua's runtime (not its code), on KeraLua's Lua 5.4: the Lua VM with the C#
 // classes the wrappers register. A class table is also the metatable of its instances: functions
 // are its fields, properties sit in its '.get' and '.set' tables, '.base' points at the base class.
+// Every List<T> has the runtime's list class, with Add.
 // A C# function never raises a Lua error itself: it returns the error marker and a message, and
 // the Lua closure that wraps every registered function raises it (no longjmp through C# frames).
 // Lua's print writes to the engine's log.
@@ -109,6 +110,9 @@ return t";
             L.Call(2, 1);
             L.SetField((int)LuaRegistry.Index, PreludeKey);
             PushClassTable(typeof(object));
+            L.Pop(1);
+            PushClassTable(typeof(List<>));
+            RegFunction("Add", ToLua.ListAdd);
             L.Pop(1);
             AddSearcher();
         }

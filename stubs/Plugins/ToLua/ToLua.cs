@@ -161,6 +161,10 @@ namespace LuaInterface
                 if (lua.GetField(LuaRegistry.Index, LuaState.ClassKey(t)) == LuaType.Table)
                     return;
                 lua.Pop(1);
+                if (t.IsGenericType && lua.GetField(LuaRegistry.Index, LuaState.ClassKey(t.GetGenericTypeDefinition())) == LuaType.Table)
+                    return;
+                if (t.IsGenericType)
+                    lua.Pop(1);
             }
             lua.GetField(LuaRegistry.Index, LuaState.ClassKey(typeof(object)));
         }
@@ -299,6 +303,16 @@ namespace LuaInterface
         public static LuaFunction ToLuaFunction(IntPtr L, int index)
         {
             return ToObject(L, index) as LuaFunction;
+        }
+
+        /// <summary>
+        /// list:Add(value), for a List of any element type.
+        /// </summary>
+        internal static int ListAdd(IntPtr L)
+        {
+            System.Collections.IList list = (System.Collections.IList)CheckObject(L, 1, typeof(System.Collections.IList));
+            list.Add(CheckObject(L, 2, list.GetType().GetGenericArguments()[0]));
+            return 0;
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
