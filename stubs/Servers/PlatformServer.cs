@@ -203,12 +203,13 @@ namespace Servers
                     if (liked == null)
                         return Error("no such comment");
                     HashSet<string> likers;
-                    if (!likes.TryGetValue(liked["id"].ToString(), out likers))
-                        likes[liked["id"].ToString()] = likers = new HashSet<string>();
+                    if (!likes.TryGetValue(Field(request, "comments_id"), out likers))
+                        likes[Field(request, "comments_id")] = likers = new HashSet<string>();
                     // Liking again takes the like back.
-                    bool praised = !likers.Remove(Field(request, "player_id"));
+                    string liker = Field(request, "player_id");
+                    bool praised = !likers.Remove(liker);
                     if (praised)
-                        likers.Add(Field(request, "player_id"));
+                        likers.Add(liker);
                     liked["praisecnt"] = likers.Count;
                     return Ok(new JsonObject { ["praise_status"] = praised });
                 case "LocalAddStoryCommentReplyUrl":

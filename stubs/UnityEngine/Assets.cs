@@ -82,8 +82,9 @@ namespace UnityEngine
                 return null;
             foreach (string file in System.IO.Directory.GetFiles(folder, System.IO.Path.GetFileName(path) + ".*"))
             {
-                Object asset = AssetBundle.FromFile(path, System.IO.Path.GetExtension(file), System.IO.File.ReadAllBytes(file));
-                asset.name = System.IO.Path.GetFileName(path);
+                string name = System.IO.Path.GetFileName(path);
+                Object asset = AssetBundle.FromFile(name, System.IO.Path.GetExtension(file), System.IO.File.ReadAllBytes(file));
+                asset.name = name;
                 return asset;
             }
             return null;

@@ -68,7 +68,6 @@ namespace Game.Tests
             battle.HandleChooseProp(true);
             battle.HandleChooseProp(false);
             bool started = game.RunUntil(() => game.LoggedStart("Game.GameStart"));
-            game.RunUntil(() => false, 1);
             Application.logMessageReceived -= record;
 
             Assert.True(started);

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
-using Core.Objects;
 using System.Net;
 using System.Net.Sockets;
+using Core.Objects;
 using LuaFramework;
 using LuaInterface;
 using UnityEngine;

@@ -161,10 +161,12 @@ namespace LuaInterface
                 if (lua.GetField(LuaRegistry.Index, LuaState.ClassKey(t)) == LuaType.Table)
                     return;
                 lua.Pop(1);
-                if (t.IsGenericType && lua.GetField(LuaRegistry.Index, LuaState.ClassKey(t.GetGenericTypeDefinition())) == LuaType.Table)
-                    return;
                 if (t.IsGenericType)
+                {
+                    if (lua.GetField(LuaRegistry.Index, LuaState.ClassKey(t.GetGenericTypeDefinition())) == LuaType.Table)
+                        return;
                     lua.Pop(1);
+                }
             }
             lua.GetField(LuaRegistry.Index, LuaState.ClassKey(typeof(object)));
         }
