@@ -214,7 +214,7 @@ public class EntryLoaderWrap
 			EntryLoader obj = (EntryLoader)ToLua.CheckObject(L, 1, typeof(EntryLoader));
 			int arg0 = (int)LuaDLL.luaL_checknumber(L, 2);
 			EntryLoader.ElementConfigEntry[] o = obj.GetElementListByEditType(arg0);
-			ToLua.PushObject(L, o);
+			ToLua.Push(L, o);
 			return 1;
 		}
 		catch (Exception e)
@@ -232,7 +232,7 @@ public class EntryLoaderWrap
 			EntryLoader obj = (EntryLoader)ToLua.CheckObject(L, 1, typeof(EntryLoader));
 			int arg0 = (int)LuaDLL.luaL_checknumber(L, 2);
 			EntryLoader.ElementConfigEntry[] o = obj.GetElementListByEditTypeForSetMotif(arg0);
-			ToLua.PushObject(L, o);
+			ToLua.Push(L, o);
 			return 1;
 		}
 		catch (Exception e)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Core.Objects;
@@ -65,12 +66,22 @@ namespace Game.Tests
                     local group = Core.Objects.TG_MotifGroup.New()
                     group.Id, group.Name = 7, 'skins'
                     LuaFramework.LuaHelper.GetNetManager():OnNcUpdateMotifGroup(group)
-                    return res:ReadStoryDataFromBinary('" + path + @"'), row.name");
+                    local rows = LuaFramework.LuaHelper.GetEntryLoader():GetElementListByEditTypeForSetMotif(4)
+                    local info = Battle.Stage(10)
+                    info.ItemIds, info.ItemNums = {1, 2}, {3, 5}
+                    local stage, counts = TG_StageHelper.CreateStage(info), {}
+                    local ids = stage:GetItemsID()
+                    for i = 0, ids.Count - 1 do counts[i + 1] = ids:get_Item(i) .. '=' .. stage.Items:get_Item(ids:get_Item(i)) end
+                    return res:ReadStoryDataFromBinary('" + path + @"'), row.name, #rows, rows[1].name, table.concat(counts, ','), stage");
 
                 TG_StageStory story = (TG_StageStory)back[0];
                 Assert.Equal("story9", story.Id);
                 Assert.Equal(new[] { 10, 20 }, story.DoStageInThisStory.ConvertAll(stage => stage.Step));
                 Assert.Equal("ground", back[1]);
+                Assert.Equal(6L, back[2]);
+                Assert.Equal("ice 1", back[3]);
+                Assert.Equal("1=3,2=5", back[4]);
+                Assert.Equal(back[4], string.Join(",", ((TG_Stage)back[5]).Items.Select(item => item.Key + "=" + item.Value)));
                 Assert.True(game.RunUntil(() => game.LoggedStart("Network.OnSocket\t" + (int)MsgId.N_UpdateMotifGroup + "\t")));
             }
         }

@@ -1,7 +1,8 @@
 // Stand-in for ToLua's runtime (not its code), on KeraLua's Lua 5.4: the Lua VM with the C#
 // classes the wrappers register. A class table is also the metatable of its instances: functions
 // are its fields, properties sit in its '.get' and '.set' tables, '.base' points at the base class.
-// Every List<T> has the runtime's list class, with Add.
+// Every List<T> has the runtime's list class, with Add, Count and get_Item(index) (0-based, as in
+// C#); every Dictionary<K, V> its dictionary class, with Count, ContainsKey(key) and get_Item(key).
 // A C# function never raises a Lua error itself: it returns the error marker and a message, and
 // the Lua closure that wraps every registered function raises it (no longjmp through C# frames).
 // Lua's print writes to the engine's log.
@@ -113,6 +114,13 @@ return t";
             L.Pop(1);
             PushClassTable(typeof(List<>));
             RegFunction("Add", ToLua.ListAdd);
+            RegFunction("get_Item", ToLua.ListGetItem);
+            RegVar("Count", ToLua.CollectionCount, null);
+            L.Pop(1);
+            PushClassTable(typeof(Dictionary<,>));
+            RegFunction("ContainsKey", ToLua.DictionaryContainsKey);
+            RegFunction("get_Item", ToLua.DictionaryGetItem);
+            RegVar("Count", ToLua.CollectionCount, null);
             L.Pop(1);
             AddSearcher();
         }

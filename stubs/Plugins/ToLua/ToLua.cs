@@ -218,6 +218,8 @@ namespace LuaInterface
             object o = ToObject(L, index);
             if (type.IsEnum && (o is long || o is double))
                 return Enum.ToObject(type, Convert.ToInt64(o));
+            if (type.IsPrimitive && (o is long || o is double))
+                return Convert.ChangeType(o, type);
             if (o != null && type.IsInstanceOfType(o))
                 return o;
             throw ArgError(lua, index, type.FullName);
@@ -315,6 +317,50 @@ namespace LuaInterface
             System.Collections.IList list = (System.Collections.IList)CheckObject(L, 1, typeof(System.Collections.IList));
             list.Add(CheckObject(L, 2, list.GetType().GetGenericArguments()[0]));
             return 0;
+        }
+
+        /// <summary>
+        /// list:get_Item(index), 0-based.
+        /// </summary>
+        internal static int ListGetItem(IntPtr L)
+        {
+            System.Collections.IList list = (System.Collections.IList)CheckObject(L, 1, typeof(System.Collections.IList));
+            Push(L, list[(int)LuaDLL.luaL_checknumber(L, 2)]);
+            return 1;
+        }
+
+        /// <summary>
+        /// The Count of a list or dictionary.
+        /// </summary>
+        internal static int CollectionCount(IntPtr L)
+        {
+            Lua.FromIntPtr(L).PushInteger(((ICollection)CheckObject(L, 1, typeof(ICollection))).Count);
+            return 1;
+        }
+
+        internal static int DictionaryContainsKey(IntPtr L)
+        {
+            IDictionary dictionary = (IDictionary)CheckObject(L, 1, typeof(IDictionary));
+            Lua.FromIntPtr(L).PushBoolean(dictionary.Contains(CheckKey(L, dictionary)));
+            return 1;
+        }
+
+        /// <summary>
+        /// dictionary:get_Item(key); a missing key is an error, as in C#.
+        /// </summary>
+        internal static int DictionaryGetItem(IntPtr L)
+        {
+            IDictionary dictionary = (IDictionary)CheckObject(L, 1, typeof(IDictionary));
+            object key = CheckKey(L, dictionary);
+            if (!dictionary.Contains(key))
+                throw new KeyNotFoundException(string.Format("the key '{0}' is not in the dictionary", key));
+            Push(L, dictionary[key]);
+            return 1;
+        }
+
+        static object CheckKey(IntPtr L, IDictionary dictionary)
+        {
+            return CheckObject(L, 2, dictionary.GetType().GetGenericArguments()[0]);
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
