@@ -144,7 +144,7 @@ namespace Core.Objects
             for (int c = 0; c < ColNum; c++)
                 for (int r = 0; r < RowNum; r++)
                 {
-                    int index = r * RowNum + c;
+                    int index = r * ColNum + c;
                     var item = Items.At(index);
 
                     if (item != null)
