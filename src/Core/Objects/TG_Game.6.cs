@@ -45,13 +45,15 @@ namespace Core.Objects
             // timing at this slot stays the same.
             none.DelayExplode = item.DelayExplode;
             none.DelayDrop = item.DelayDrop;
+            var isExchangeWithBlack = item.isEffectExchangeWithBlack;
+            var effectType = item.EffectType;
             onReleaseItem(ref item);
             Items[index] = none;
             // Items swapped into a black hole and gold blocks skip the generic removal animation.
             // Those have their own presentation.
-            if (!item.isEffectExchangeWithBlack && IsClient)
+            if (!isExchangeWithBlack && IsClient)
             {
-                if (item.EffectType != EffectType.ET_Gold)
+                if (effectType != EffectType.ET_Gold)
                 {
                     PlayEffect(index, EffectType.ET_None);
                     handle.OnItemRemove(this, index);
@@ -421,6 +423,7 @@ namespace Core.Objects
             var pos = item.SitePos;
             var blockId = item.BlockId;
             var isDetonate = item.isDetonate;
+            var effectType = item.EffectType;
             //金块块引爆下层冰块也会销毁
             if (item.IsCanDetonateIce())
             {
@@ -474,7 +477,7 @@ namespace Core.Objects
 
             float oTime = TG_TimeDefine.NormalBomoDelay;
             // Gold uses a longer wait so its animation ends before tiles fall.
-            if (item.EffectType == EffectType.ET_Gold)//金块爆炸等待掉落时间
+            if (effectType == EffectType.ET_Gold)//金块爆炸等待掉落时间
             {
                 oTime = TG_TimeDefine.GlodBoomWaitDropTime;
             }
