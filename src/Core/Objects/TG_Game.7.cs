@@ -552,7 +552,7 @@ namespace Core.Objects
 		private Boolean doCreateItemFromBirthPos(List<TG_Item> createList)
 		{
 			Boolean acion = false;
-			for (Int32 row = 0; row < this.RowNum; row++)
+			for (Int32 row = 0; row < this.ColNum; row++)
 			{
 				// birthPosYs is indexed by the same value that is used as X here. Cells outside
 				// the board are skipped.
