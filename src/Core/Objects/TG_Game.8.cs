@@ -119,7 +119,7 @@ namespace Core.Objects
             var btn = Buttons.At(index);
 
             // Cells already in this colour are skipped so their targets are not counted twice.
-            if (btn.IsItemNull() || btn.GetInfect() == infect)
+            if (btn == null || btn.IsItemNull() || btn.GetInfect() == infect)
                 return;
 
             //前方卡住
