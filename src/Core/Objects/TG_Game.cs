@@ -232,6 +232,7 @@ namespace Core.Objects
             }
             catch (Exception e)
             {
+                game.Destroy();
                 pool.Release(ref game);
                 throw;
             }
