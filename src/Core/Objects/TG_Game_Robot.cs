@@ -80,13 +80,13 @@ namespace Core.Objects
         #region Index操作方法
         public int GetLeftItem(int index)
         {
-            if (index < 0 || index % RowNum == 0) { return -1; }
+            if (index < 0 || index % ColNum == 0) { return -1; }
             return index - 1;
         }
 
         public int GetRightItem(int index)
         {
-            if (index < 0 || index % RowNum == RowNum - 1) { return -1; }
+            if (index < 0 || index % ColNum == ColNum - 1) { return -1; }
             return index + 1;
         }
 
@@ -115,15 +115,15 @@ namespace Core.Objects
         {
             // With all set, the bound comes from the stage's total block count instead of the row
             // and column sizes.
-            if (all) { if (index < 0 || index >= StageDate.Blocks.Count - RowNum) { return -1; } } else { if (index < 0 || index >= (RowNum - 1) * ColNum) { return -1; } }
-            return index + RowNum;
+            if (all) { if (index < 0 || index >= StageDate.Blocks.Count - ColNum) { return -1; } } else { if (index < 0 || index >= (RowNum - 1) * ColNum) { return -1; } }
+            return index + ColNum;
         }
 
         ///获取当前块左下角index
         public int GetBottomLeftItem(int index, bool all = false)
         {
             if (index % ColNum == 0) { return -1; }
-            if (all) { if (index < 0 || index >= StageDate.Blocks.Count - RowNum) { return -1; } } else { if (index < 0 || (index / ColNum == (RowNum - 1))) { return -1; } }
+            if (all) { if (index < 0 || index >= StageDate.Blocks.Count - ColNum) { return -1; } } else { if (index < 0 || (index / ColNum == (RowNum - 1))) { return -1; } }
             return index + ColNum - 1;
         }
 
@@ -131,7 +131,7 @@ namespace Core.Objects
         public int GetBottomRightItem(int index, bool all = false)
         {
             if (index % ColNum == ColNum - 1) { return -1; }
-            if (all) { if (index < 0 || index >= StageDate.Blocks.Count - RowNum) { return -1; } } else { if (index < 0 || (index / ColNum == (RowNum - 1))) { return -1; } }
+            if (all) { if (index < 0 || index >= StageDate.Blocks.Count - ColNum) { return -1; } } else { if (index < 0 || (index / ColNum == (RowNum - 1))) { return -1; } }
             return index + ColNum + 1;
 
         }
