@@ -68,8 +68,8 @@ namespace Core.Objects
         }
 
         /// <summary>
-        /// Copies only part of the fields. Voice, audit, download and top-pin fields keep whatever
-        /// the pooled instance held before, since Destroy clears only Atlases.
+        /// Copies only part of the fields. Voice, audit, download and top-pin fields are reset to
+        /// their defaults, since Destroy clears only Atlases.
         /// </summary>
         public bool Init(Msg.PbStageMotif pbMotif)
         {
@@ -82,6 +82,14 @@ namespace Core.Objects
             Author = pbMotif.Author;
             // New motifs always start shown (1).
             IsShow = 1;
+            VoiceUrl = null;
+            VoiceTime = 0;
+            AuditStatus = 0;
+            SubmitTick = 0;
+            Downloads = 0;
+            TodayDownload = 0;
+            SetTop = false;
+            SetTopTime = 0;
             // Cleared first so atlases from a reused instance are not merged in.
             Atlases.Clear();
             foreach (var uuid in pbMotif.Atlases)
