@@ -959,8 +959,8 @@ public class EntryLoader : Manager
     }
 
     /// <summary>
-    /// float.TryParse uses the current culture, so the decimal separator the table expects depends
-    /// on the device locale.
+    /// float.TryParse uses the invariant culture, so the table's decimal separator is a dot
+    /// whatever the device locale.
     /// </summary>
     public float AttributeFloat(XmlNode node, string key, float defaultValue = 0)
     {
@@ -970,7 +970,7 @@ public class EntryLoader : Manager
         if (string.IsNullOrEmpty(textStr)) return defaultValue;
 
         float temp = defaultValue;
-        if (!float.TryParse(textStr, out temp))
+        if (!float.TryParse(textStr, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out temp))
         {
             ACTDebug.LogError(string.Format("Parse attribute {0} failed!", key));
             return defaultValue;
@@ -1803,7 +1803,7 @@ public class EntryLoader : Manager
         string despos = AttributeString(xmlNode, "despos", string.Empty);
         // despos must be "x|y". An absent attribute gives one part, and poss[1] throws.
         var poss = despos.Split(new[] {'|'});
-        guideInfo.despos = new Vector2(float.Parse(poss[0]), float.Parse(poss[1]));
+        guideInfo.despos = new Vector2(float.Parse(poss[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(poss[1], System.Globalization.CultureInfo.InvariantCulture));
         string tempButtonPath = AttributeString(xmlNode, "buttonPath", string.Empty);
         guideInfo.buttonPath = tempButtonPath.Split(new [] {'|'});
 
@@ -2610,7 +2610,7 @@ public class EntryLoader : Manager
         List<ShopConfigEntry> tempList = new List<ShopConfigEntry>();
         foreach (ShopConfigEntry temEntry in _shopConfigDic.Values)
         {
-            if (!tempList.Contains(temEntry))
+            if (temEntry.shoptype == type && !tempList.Contains(temEntry))
             {
                 tempList.Add(temEntry);
             }

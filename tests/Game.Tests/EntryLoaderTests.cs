@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Xml;
 using LuaFramework;
 using Xunit;
 
@@ -22,6 +24,28 @@ namespace Game.Tests
             Assert.True(tables.CheckFunctionIsOpen(1));
             Assert.False(tables.CheckFunctionIsOpen(2));
             Assert.False(tables.CheckFunctionIsOpen(99));
+            Assert.Single(tables.GetShopItemsFromType(1));
+            Assert.Empty(tables.GetShopItemsFromType(2));
+        }
+
+        [Fact]
+        public void ATableFloatIsReadWithADotWhateverTheDeviceLocale()
+        {
+            XmlDocument row = new XmlDocument();
+            row.LoadXml("<row time=\"0.25\"/>");
+            CultureInfo device = CultureInfo.CurrentCulture;
+            CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            comma.NumberFormat.NumberDecimalSeparator = ",";
+            comma.NumberFormat.NumberGroupSeparator = ".";
+            CultureInfo.CurrentCulture = comma;
+            try
+            {
+                Assert.Equal(0.25f, tables.AttributeFloat(row.DocumentElement, "time"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = device;
+            }
         }
 
         [Fact]
