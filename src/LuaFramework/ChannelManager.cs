@@ -49,11 +49,12 @@ namespace LuaFramework
 
         string iconName = string.Empty;
         string imageType = "HeadIcon";
-        string imagePath = Application.persistentDataPath;
+        string imagePath = string.Empty;
         string GetOrderJinYouURL = string.Empty;
 
     	void Awake(){
     		m_instance = this;
+    		imagePath = Application.persistentDataPath;
     	}
 
         void Start(){
