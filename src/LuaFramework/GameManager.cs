@@ -240,6 +240,8 @@ namespace LuaFramework {
                     yield return www;
                     if (!string.IsNullOrEmpty(www.error)) {
                         message = string.Format(uncompressionFileInfo, stramingDescFile);
+                        loadingManager.SetLoadingInfo(message);
+                        yield break;
                     }
 
                     if (www.isDone) {
