@@ -383,6 +383,10 @@ namespace LuaFramework
 				if (!temp[i].Equals(((GameObject)obj.gameObject).name))
 				{
 					string findPath = temp[i];
+					if (obj.FindChild(findPath) == null)
+					{
+						return false;
+					}
 					obj = obj.FindChild(findPath).gameObject.transform;
 					if (!((GameObject)obj.gameObject).activeSelf) 
 					{
