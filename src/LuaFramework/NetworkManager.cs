@@ -100,8 +100,12 @@ namespace LuaFramework {
             // Every queued event goes to the facade's "DispatchMessage" command first. The Lua
             // ReceiveMsg hook then runs once per event, not once per frame.
             if (mEvents.Count > 0) {
-                while (mEvents.Count > 0) {
-                    KeyValuePair<int, ByteBuffer> _event = mEvents.Dequeue();
+                while (true) {
+                    KeyValuePair<int, ByteBuffer> _event;
+                    lock (m_lockObject) {
+                        if (mEvents.Count == 0) break;
+                        _event = mEvents.Dequeue();
+                    }
                     facade.SendMessageCommand("DispatchMessage", _event);
 
                     //                游戏新框架调用方式
