@@ -49,7 +49,7 @@ namespace LuaFramework {
             string panelName = ui.name;
             GameObject _ins = null;
             // An existing instance is reactivated instead of being instantiated again.
-            if (panelList.ContainsKey(panelName)) {
+            if (panelList.ContainsKey(panelName) && panelList[panelName] != null) {
                 _ins = panelList[panelName];
                 _ins.SetActive(true);
             } else {
@@ -63,7 +63,7 @@ namespace LuaFramework {
                 if (!listObj.Contains(_ins)) {
                     listObj.Add(_ins);
                 }
-                panelList.Add(panelName, _ins);
+                panelList[panelName] = _ins;
             }
             // The callback runs at most once and is removed even when it is null.
             if (createPanelCb.ContainsKey(panelName)) {

@@ -53,6 +53,11 @@ namespace Game.Tests
             panels.ClosePanel("TestPanel");
             game.RunUntil(() => !panels.PanelIsOpened("TestPanel"));
             Assert.False(panels.PanelIsOpened("TestPanel"));
+
+            panels.CreatePanel("TestPanel");
+            Object.Destroy(panels.CurrnetOpenPanellistObj().Find(panel => panel != null && panel.name == "TestPanel"));
+            panels.CreatePanel("TestPanel");
+            Assert.True(panels.PanelIsOpened("TestPanel"));
         }
 
         [Fact]
