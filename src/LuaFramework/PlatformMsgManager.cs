@@ -875,9 +875,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -963,9 +963,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1053,9 +1053,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1144,9 +1144,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1250,9 +1250,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1366,9 +1366,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1475,9 +1475,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1569,9 +1569,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1661,9 +1661,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1750,9 +1750,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1830,9 +1830,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -1918,9 +1918,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -2002,9 +2002,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -2086,9 +2086,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -2165,9 +2165,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}
@@ -2250,9 +2250,9 @@ namespace LuaFramework {
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						buffer.AppendFormat(ContinueAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(ContinueAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					} else {
-						buffer.AppendFormat(BeginAppendParamStr, key, parameters[key]);
+						buffer.AppendFormat(BeginAppendParamStr, Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
 					}
 					i++;
 				}

@@ -83,17 +83,17 @@ namespace Servers
         }
 
         /// <summary>
-        /// The form the client posts: jsonData=JSON, or plain key=value pairs, unescaped.
+        /// The form the client posts, URL-encoded: jsonData=JSON, or plain key=value pairs.
         /// </summary>
         static JsonObject Parse(string body)
         {
             if (body.StartsWith("jsonData="))
-                return JsonNode.Parse(body.Substring("jsonData=".Length)).AsObject();
+                return JsonNode.Parse(WebUtility.UrlDecode(body.Substring("jsonData=".Length))).AsObject();
             JsonObject form = new JsonObject();
             foreach (string pair in body.Split('&').Where(p => p.Length > 0))
             {
                 int equals = pair.IndexOf('=');
-                form[equals < 0 ? pair : pair.Substring(0, equals)] = equals < 0 ? "" : pair.Substring(equals + 1);
+                form[WebUtility.UrlDecode(equals < 0 ? pair : pair.Substring(0, equals))] = equals < 0 ? "" : WebUtility.UrlDecode(pair.Substring(equals + 1));
             }
             return form;
         }
