@@ -148,8 +148,8 @@ namespace LuaFramework
         }
 
         /// <summary>
-        /// The URL comes from the first argument. Keys and values are joined as they are without
-        /// URL encoding, so values containing &amp; or = would change the body.
+        /// The URL comes from the first argument. Keys and values are URL-encoded, so values
+        /// containing &amp; or = keep their text.
         /// </summary>
         public static HttpWebResponse CreateHttpResponse(IDictionary<string, string> parameters, params object[] args)
         {
@@ -164,9 +164,9 @@ namespace LuaFramework
                 foreach (string index in (IEnumerable<string>)parameters.Keys)
                 {
                     if (num > 0)
-                        stringBuilder.AppendFormat("&{0}={1}", (object)index, (object)parameters[index]);
+                        stringBuilder.AppendFormat("&{0}={1}", (object)Uri.EscapeDataString(index), (object)Uri.EscapeDataString(parameters[index] ?? string.Empty));
                     else
-                        stringBuilder.AppendFormat("{0}={1}", (object)index, (object)parameters[index]);
+                        stringBuilder.AppendFormat("{0}={1}", (object)Uri.EscapeDataString(index), (object)Uri.EscapeDataString(parameters[index] ?? string.Empty));
                     ++num;
                 }
                 byte[] bytes = Encoding.GetEncoding("UTF-8").GetBytes(stringBuilder.ToString());
@@ -260,11 +260,13 @@ namespace LuaFramework
 
         /// <summary>
         /// Runs synchronously on the main thread and can block for up to the 20 second request
-        /// timeout. An exception from the request or the JSON is not caught here.
+        /// timeout. An exception from the request or the JSON ends in UploadFail.
         /// </summary>
         private bool RequestAliYunSTS()
         {
             this.uploadState = UpFile.UploadState.Busy;
+            try
+            {
             Dictionary<string, string> dictionary = new Dictionary<string, string>()
       {
         {
@@ -305,6 +307,13 @@ namespace LuaFramework
             else
                 this.uploadState = UpFile.UploadState.UploadFail;
             return true;
+            }
+            catch (Exception ex)
+            {
+                this.uploadState = UpFile.UploadState.UploadFail;
+                Util.LogException(string.Format("UpFile.RequestAliYunSTS 运行出现异常：{0}", (object)ex.Message));
+                return false;
+            }
         }
 
         private string ALiYunSTSUrl

@@ -65,13 +65,15 @@ namespace Game.Tests
         [Fact]
         public void ACommentAddedIsListedBackAndALikeIsTakenBackByTheNext()
         {
-            Platform.AddDiscuss("story7", 1, "42", "player", "head_1", "1", "first!", "Record", "Done", "Failed");
+            Platform.AddDiscuss("story7", 1, "42", "player", "head_1", "1", "1+1=2 & 100%!", "Record", "Done", "Failed");
             Assert.True(game.LoggedStart("Record.Done"));
 
             Platform.GetDiscussList("story7", 1, 1, 1, 10, "42", "0", "Record", "Listed");
 
             Assert.True(game.Logged("Record.Listed\t1"));
-            string id = ((List<TGDiscussInfo>)game.DoString("return Record.list")[0])[0].DiscussID;
+            TGDiscussInfo listed = ((List<TGDiscussInfo>)game.DoString("return Record.list")[0])[0];
+            Assert.Equal("1+1=2 & 100%!", listed.Content);
+            string id = listed.DiscussID;
             game.ClearLog();
             Platform.DiscussZan(id, "43", "fan", "head_2", "Record", "Done");
             Platform.DiscussZan(id, "43", "fan", "head_2", "Record", "Done");
