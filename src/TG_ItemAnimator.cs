@@ -349,7 +349,10 @@ public class TG_ItemAnimator : MonoBehaviour
         // With fewer than two path points there is nothing to animate. mMovePath stays empty, and
         // PlayDrop and GetDropPathOrigin index element 0, so those must not run for such a piece.
         if (dropItem.DropPaths.Count < 2)
+        {
+            mCurAnimType = MainAnimType.None;
             return;
+        }
         Vector3 tempPath = Vector3.zero;
         for (int i = 0; i < dropItem.DropPaths.Count; i++)
         {
@@ -377,6 +380,9 @@ public class TG_ItemAnimator : MonoBehaviour
         if (secondBomSequence != null)
         {
             secondBomSequence.PlayForward();
+            secondBomScale.Play();
+            secondBomRotate.Play();
+            secondBomRotate1.Play();
         } 
     }
 
@@ -389,16 +395,16 @@ public class TG_ItemAnimator : MonoBehaviour
         // The id ties this sequence to the GameObject hash, so the DOTween.Kill in
         // StopSecondBomSequence and RecoverDefaultState can stop it.
         secondBomSequence.id = mGameObject.GetHashCode();
-        // These tweens are not added to the sequence; they start playing on their own as soon as
-        // they are created. Pausing the sequence does not hold them back.
+        // These tweens are not added to the sequence; they carry the same id and stay paused
+        // until PlaySecondBoomAni starts them.
         secondBomScale = mTran.DOScale(1.2f, 0.3f);      
-        secondBomScale.SetEase(Ease.Linear).SetLoops(-1, LoopType.Yoyo);
+        secondBomScale.SetEase(Ease.Linear).SetLoops(-1, LoopType.Yoyo).SetId(mGameObject.GetHashCode()).Pause();
 
         secondBomRotate = mTran.DORotate(new Vector3(0, 0, 20), 0.2f, RotateMode.Fast);
-        secondBomRotate.SetEase(Ease.Linear);
+        secondBomRotate.SetEase(Ease.Linear).SetId(mGameObject.GetHashCode()).Pause();
 
         secondBomRotate1 = mTran.DORotate(new Vector3(0, 0, -20), 0.2f, RotateMode.Fast);
-        secondBomRotate1.SetEase(Ease.Linear).SetLoops(-1, LoopType.Yoyo);
+        secondBomRotate1.SetEase(Ease.Linear).SetLoops(-1, LoopType.Yoyo).SetId(mGameObject.GetHashCode()).Pause();
 
         secondBomSequence.Pause();
 
@@ -925,10 +931,10 @@ public class TG_ItemAnimator : MonoBehaviour
     {
         RecoverDefaultState();
         Vector3 tempPath = Vector3.zero;
-        // Index 0 is the start of the drop path: the piece is put back at the origin, not the end.
-        Vec2 path = dropItem.DropPaths[0];
+        // The last index is the end of the drop path: the piece is placed in its final slot.
+        Vec2 path = dropItem.DropPaths[dropItem.DropPaths.Count - 1];
         tempPath.x = path.X * itemSize;
-        tempPath.y = dropItem.DropPaths[0].Y * -itemSize;
+        tempPath.y = path.Y * -itemSize;
         mTran.localPosition = tempPath;
     }
 

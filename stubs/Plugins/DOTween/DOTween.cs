@@ -199,6 +199,11 @@ namespace DG.Tweening
             paused = true;
         }
 
+        public void Play()
+        {
+            PlayForward();
+        }
+
         public void PlayForward()
         {
             paused = false;
@@ -254,6 +259,12 @@ namespace DG.Tweening
         public Tweener SetEase(Ease ease)
         {
             this.ease = ease;
+            return this;
+        }
+
+        public Tweener SetId(object id)
+        {
+            this.id = id;
             return this;
         }
 
