@@ -19,7 +19,7 @@ public class Tests : MonoBehaviour {
 		DateTime t = startTime.Add(toNow);
 		string timeTz = string.Format ("{0}---{1}---{2}", t.Month.ToString (), t.Day.ToString (), t.Hour.ToString ());
 		ACTDebug.Log ("timeTemp ================================:" + timeTz);
-		UISprite uthis = new UISprite ();
+		UISprite uthis = gameObject.AddComponent<UISprite> ();
 		uthis.GetComponent<UIWidget> ().alpha = 0.3f;
 		}
 
