@@ -90,8 +90,14 @@ public class WeChatLogin : MonoBehaviour {
         }
         else if (state == ResponseState.Fail)
         {
-            // An authorization failure is only logged. Neither controller is called, so the
-            // scripted side gets no reply here.
+            // An authorization failure is routed to the controller that started the request.
+            if (TypeID == ShowType.Withdraw)
+            {
+                Util.CallMethod("WithdrawCtrl", "GetWithdrawAuthorizationCannMethod");
+            }
+            else{
+                Util.CallMethod("LoginCtrl", "GetWeChatCannMethod");
+            }
             ACTDebug.Log("fail! throwable stack = " + result["stack"] + "; error msg = " + result["msg"]);
         }
         else if (state == ResponseState.Cancel)

@@ -126,7 +126,8 @@ namespace Game.Tests
 
             WeChatLogin login = Manager<WeChatLogin>(ManagerName.WeChatLogin);
             login.WeChatLoging(1);
-            Assert.False(game.LoggedStart("LoginCtrl"));
+            Assert.True(game.Logged("LoginCtrl.GetWeChatCannMethod"));
+            game.ClearLog();
             ShareSDK.answers.Enqueue((ResponseState.Success, new Hashtable()));
             login.WeChatLoging(1);
             Assert.True(game.Logged("LoginCtrl.GetWeChatCannMethod"));
