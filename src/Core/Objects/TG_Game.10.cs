@@ -25,8 +25,8 @@ namespace Core.Objects {
             // The origin is the first DropPaths entry, so the item must have at least one recorded
             // drop point. With an empty path this indexing throws.
             int origin = 0;
-            // X is added to Y times RowNum. Example: X=2, Y=3, RowNum=9 gives 29.
-            origin = Items[itemIdx].DropPaths[0].X + Items[itemIdx].DropPaths[0].Y * RowNum;
+            // X is added to Y times ColNum. Example: X=2, Y=3, ColNum=9 gives 29.
+            origin = Items[itemIdx].DropPaths[0].X + Items[itemIdx].DropPaths[0].Y * ColNum;
 
             return origin;
         }
