@@ -63,7 +63,7 @@ namespace LuaFramework
         {
             get
             {
-                return this.EntryLoader.GetUrl(8);
+                return this.EntryLoader.GetUrl(EntryLoader.OldInternetUploadUrl);
             }
         }
 
@@ -71,7 +71,7 @@ namespace LuaFramework
         {
             get
             {
-                return this.EntryLoader.GetUrl(8);
+                return this.EntryLoader.GetUrl(EntryLoader.OldInternetUploadUrl);
             }
         }
 
@@ -87,9 +87,9 @@ namespace LuaFramework
             }
             catch (Exception ex)
             {
-                Debug.Log((object)ex.Message);
+                Debug.Log(ex.Message);
                 // On a read error the caller gets null instead of an exception.
-                return (byte[])null;
+                return null;
             }
             finally
             {
@@ -99,32 +99,31 @@ namespace LuaFramework
 
         public void AddPlotTexture(TG_StageStory storyData, long playerId, int stageId, int plotId, int index)
         {
-            PlotTexture plotTexture1 = new PlotTexture();
-            plotTexture1.storyData = storyData;
-            plotTexture1.playerId = playerId;
-            plotTexture1.plotId = plotId;
-            plotTexture1.index = index;
-            plotTexture1.stageId = stageId;
-            PlotTexture plotTexture2 = plotTexture1;
-            plotTexture2.url = string.Empty;
+            PlotTexture plotTexture = new PlotTexture();
+            plotTexture.storyData = storyData;
+            plotTexture.playerId = playerId;
+            plotTexture.plotId = plotId;
+            plotTexture.index = index;
+            plotTexture.stageId = stageId;
+            plotTexture.url = string.Empty;
             // Each index is checked against its list so a missing stage, plot or description
             // leaves url empty instead of throwing.
             if (storyData.PlotDatas.ContainsKey(stageId) && plotId < storyData.PlotDatas[stageId].PlotDatas.Count && index < storyData.PlotDatas[stageId].PlotDatas[plotId].DescDatas.Count)
-                plotTexture2.url = storyData.PlotDatas[stageId].PlotDatas[plotId].DescDatas[index].TexUrl;
-            bool flag = false;
+                plotTexture.url = storyData.PlotDatas[stageId].PlotDatas[plotId].DescDatas[index].TexUrl;
+            bool found = false;
             // Stage, plot and index together form the key; a duplicate replaces the stored entry
             // in place, so the list never holds the same key twice.
-            for (int index1 = 0; index1 < this.plotTextureList.Count; ++index1)
+            for (int i = 0; i < this.plotTextureList.Count; ++i)
             {
-                if (this.plotTextureList[index1].index == index && this.plotTextureList[index1].plotId == plotId && this.plotTextureList[index1].stageId == stageId)
+                if (this.plotTextureList[i].index == index && this.plotTextureList[i].plotId == plotId && this.plotTextureList[i].stageId == stageId)
                 {
-                    flag = true;
-                    this.plotTextureList[index1] = plotTexture2;
+                    found = true;
+                    this.plotTextureList[i] = plotTexture;
                 }
             }
-            if (flag)
+            if (found)
                 return;
-            this.plotTextureList.Add(plotTexture2);
+            this.plotTextureList.Add(plotTexture);
         }
 
         public void ClearPlotTexture()
@@ -160,17 +159,17 @@ namespace LuaFramework
             if (parameters != null && parameters.Count != 0)
             {
                 StringBuilder stringBuilder = new StringBuilder();
-                int num = 0;
-                foreach (string index in (IEnumerable<string>)parameters.Keys)
+                int i = 0;
+                foreach (string key in parameters.Keys)
                 {
-                    if (num > 0)
-                        stringBuilder.AppendFormat("&{0}={1}", (object)Uri.EscapeDataString(index), (object)Uri.EscapeDataString(parameters[index] ?? string.Empty));
+                    if (i > 0)
+                        stringBuilder.AppendFormat("&{0}={1}", Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
                     else
-                        stringBuilder.AppendFormat("{0}={1}", (object)Uri.EscapeDataString(index), (object)Uri.EscapeDataString(parameters[index] ?? string.Empty));
-                    ++num;
+                        stringBuilder.AppendFormat("{0}={1}", Uri.EscapeDataString(key), Uri.EscapeDataString(parameters[key] ?? string.Empty));
+                    ++i;
                 }
                 byte[] bytes = Encoding.GetEncoding("UTF-8").GetBytes(stringBuilder.ToString());
-                httpWebRequest.ContentLength = (long)bytes.Length;
+                httpWebRequest.ContentLength = bytes.Length;
                 using (Stream requestStream = httpWebRequest.GetRequestStream())
                     requestStream.Write(bytes, 0, bytes.Length);
             }
@@ -186,16 +185,16 @@ namespace LuaFramework
           "UUID_SERVICE_KEY_PLACEHOLDER"
         }
       };
-            HttpWebResponse response = UpFile.CreateHttpResponse((IDictionary<string, string>)dictionary, new object[1] { (object)this.GetUUIDUrl });
+            HttpWebResponse response = UpFile.CreateHttpResponse(dictionary, this.GetUUIDUrl);
             Stream responseStream = response.GetResponseStream();
             StreamReader reader = new StreamReader(responseStream, Encoding.GetEncoding("UTF-8"));
-            string end = reader.ReadToEnd();
+            string uuid = reader.ReadToEnd();
             responseStream.Close();
             reader.Close();
             // An empty reply keeps the previous ID.
-            if (end.Equals(string.Empty))
+            if (uuid.Equals(string.Empty))
                 return;
-            this.fileUUID = end;
+            this.fileUUID = uuid;
         }
 
         private void Update()
@@ -274,7 +273,7 @@ namespace LuaFramework
           this.getFileUUIDValue
         }
       };
-            Stream responseStream = UpFile.CreateHttpResponse((IDictionary<string, string>)dictionary, new object[1] { (object)this.ALiYunSTSUrl }).GetResponseStream();
+            Stream responseStream = UpFile.CreateHttpResponse(dictionary, this.ALiYunSTSUrl).GetResponseStream();
             StreamReader reader = new StreamReader(responseStream, Encoding.GetEncoding(this.defaultEncodingStyle));
             string json = reader.ReadToEnd();
             responseStream.Close();
@@ -282,18 +281,18 @@ namespace LuaFramework
             if (!json.Equals(string.Empty))
             {
                 JsonData jsonData = JsonMapper.ToObject(json);
-                string str1 = jsonData["sts.code"].ToString();
-                string str2 = jsonData["sts.msg"].ToString();
+                string code = jsonData["sts.code"].ToString();
+                string msg = jsonData["sts.msg"].ToString();
                 // Codes -1 and 0 both mean failure; any other code is treated as success.
-                if (str1 == "-1")
+                if (code == "-1")
                 {
-                    ACTDebug.LogError((object)("平台报错 " + str2));
+                    ACTDebug.LogError("平台报错 " + msg);
                     this.uploadState = UpFile.UploadState.UploadFail;
                     return false;
                 }
-                if (str1 == "0")
+                if (code == "0")
                 {
-                    ACTDebug.LogError((object)("阿里云报错 " + str2));
+                    ACTDebug.LogError("阿里云报错 " + msg);
                     this.uploadState = UpFile.UploadState.UploadFail;
                     return false;
                 }
@@ -311,7 +310,7 @@ namespace LuaFramework
             catch (Exception ex)
             {
                 this.uploadState = UpFile.UploadState.UploadFail;
-                Util.LogException(string.Format("UpFile.RequestAliYunSTS 运行出现异常：{0}", (object)ex.Message));
+                Util.LogException(string.Format("UpFile.RequestAliYunSTS 运行出现异常：{0}", ex.Message));
                 return false;
             }
         }
@@ -320,7 +319,7 @@ namespace LuaFramework
         {
             get
             {
-                return this.EntryLoader.GetUrl(70);
+                return this.EntryLoader.GetUrl(EntryLoader.RequestTokenUrl);
             }
         }
 
@@ -346,17 +345,14 @@ namespace LuaFramework
             catch (Exception ex)
             {
                 this.uploadState = UpFile.UploadState.UploadFail;
-                Util.LogException(string.Format("UpFile.CreateHttpResponse 运行出现异常：{0}", (object)ex.Message));
+                Util.LogException(string.Format("UpFile.CreateHttpResponse 运行出现异常：{0}", ex.Message));
             }
         }
 
         private void GetIntranetFileUUID()
         {
-            string url = this.EntryLoader.GetUrl(98);
-            HttpWebResponse response = UpFile.CreateHttpResponse((IDictionary<string, string>)null, new object[1]
-      {
-        (object) url
-      });
+            string url = this.EntryLoader.GetUrl(EntryLoader.LocalGetUpFileUUIDUrl);
+            HttpWebResponse response = UpFile.CreateHttpResponse(null, url);
             Stream responseStream = response.GetResponseStream();
             StreamReader reader = new StreamReader(responseStream, Encoding.GetEncoding(this.defaultEncodingStyle));
             string json = reader.ReadToEnd();
@@ -365,16 +361,16 @@ namespace LuaFramework
             if (!json.Equals(string.Empty))
             {
                 JsonData jsonData = JsonMapper.ToObject(json);
-                string str = jsonData["result"].ToString();
+                string result = jsonData["result"].ToString();
                 // A result counts only when msg is exactly "ok".
                 if (jsonData["msg"].ToString() == "ok")
                 {
-                    this.fileUUID = str;
+                    this.fileUUID = result;
                     this.uploadState = UpFile.UploadState.ReadyUpload;
                 }
                 else
                 {
-                    ACTDebug.LogError((object)"获取 UUID 失败！");
+                    ACTDebug.LogError("获取 UUID 失败！");
                     this.uploadState = UpFile.UploadState.UploadFail;
                 }
             }
@@ -391,18 +387,18 @@ namespace LuaFramework
           this.getFileUUIDValue
         }
       };
-            HttpWebResponse response = UpFile.CreateHttpResponse((IDictionary<string, string>)dictionary, new object[1] { (object)this.GetUUIDUrl });
+            HttpWebResponse response = UpFile.CreateHttpResponse(dictionary, this.GetUUIDUrl);
             Stream responseStream = response.GetResponseStream();
             StreamReader reader = new StreamReader(responseStream, Encoding.GetEncoding(this.defaultEncodingStyle));
-            string end = reader.ReadToEnd();
+            string uuid = reader.ReadToEnd();
             responseStream.Close();
             reader.Close();
             // The response body is used as the ID without trimming.
-            if (end.Equals(string.Empty))
+            if (uuid.Equals(string.Empty))
                 this.uploadState = UpFile.UploadState.UploadFail;
             else
             {
-                this.fileUUID = end;
+                this.fileUUID = uuid;
                 this.uploadState = UpFile.UploadState.ReadyUpload;
             }
         }
@@ -417,12 +413,12 @@ namespace LuaFramework
             float timeOut = Time.time + 10f;
             while (!upLoad.isDone)
             {
-                if ((double)Time.time > (double)timeOut)
+                if (Time.time > timeOut)
                 {
                     this.uploadState = UpFile.UploadState.UploadFail;
                     yield break;
                 }
-                yield return (object)null;
+                yield return null;
             }
             // The server's literal reply "false" counts as a failure, just like a transport error.
             if (!string.IsNullOrEmpty(upLoad.error) || upLoad.text.Equals("false"))
@@ -433,36 +429,35 @@ namespace LuaFramework
             if (upLoad.text != null)
             {
                 JsonData jsonData = JsonMapper.ToObject(upLoad.text);
-                string str = jsonData["msg"].ToString();
-                if (str == "ok")
+                if (jsonData["msg"].ToString() == "ok")
                 {
                     this.uploadState = UpFile.UploadState.UploadComplete;
                     yield break;
                 }
-                ACTDebug.LogError((object)"上传 或 更新 失败！");
+                ACTDebug.LogError("上传 或 更新 失败！");
                 this.uploadState = UpFile.UploadState.UploadFail;
             }
         }
 
         public void LocalUpLoad()
         {
-            string url = this.EntryLoader.GetUrl(99);
+            string url = this.EntryLoader.GetUrl(EntryLoader.LocalGetUpFileUrl);
             this.uploadState = UpFile.UploadState.Busy;
-            string str1 = this.curUpLoadTask.UploadFolder;
+            string folder = this.curUpLoadTask.UploadFolder;
             // The server file name is the ID followed by the suffix, for example "abc" with ".png"
             // giving "abc.png".
-            string str2 = this.fileUUID + this.curUpLoadTask.FileSuffix;
+            string fileName = this.fileUUID + this.curUpLoadTask.FileSuffix;
             byte[] bytes = this.FileContent(this.curUpLoadTask.FileLocalDir);
-            ACTDebug.Log((object)("fileLocalPath___" + this.curUpLoadTask.FileLocalDir + " localFileName_____" + str1));
-            this.StartCoroutine(this.UpFileToFileServer(url, str1, bytes, str2));
+            ACTDebug.Log("fileLocalPath___" + this.curUpLoadTask.FileLocalDir + " localFileName_____" + folder);
+            this.StartCoroutine(this.UpFileToFileServer(url, folder, bytes, fileName));
         }
 
         private bool AliyunUpload()
         {
             try
             {
-                this.aliyunEndPoint = this.EntryLoader.GetUrl(90);
-                this.aliyunBucket = this.EntryLoader.GetUrl(89);
+                this.aliyunEndPoint = this.EntryLoader.GetUrl(EntryLoader.ALiYunEndPoint);
+                this.aliyunBucket = this.EntryLoader.GetUrl(EntryLoader.ALiYunBucket);
                 this.uploadState = UpFile.UploadState.Busy;
                 // A new client is built for each upload with the current temporary credentials and
                 // token.
@@ -473,7 +468,7 @@ namespace LuaFramework
                     return false;
                 }
                 // The object key is folder/IDsuffix, for example "img/abc.png".
-                string key = string.Format("{0}/{1}{2}", (object)this.curUpLoadTask.UploadFolder, (object)this.fileUUID, (object)this.curUpLoadTask.FileSuffix);
+                string key = string.Format("{0}/{1}{2}", this.curUpLoadTask.UploadFolder, this.fileUUID, this.curUpLoadTask.FileSuffix);
                 // PutObject blocks until the upload finishes; an exception leads to the fail
                 // callback.
                 this.aliClient.PutObject(this.aliyunBucket, key, this.curUpLoadTask.FileLocalDir);
@@ -483,7 +478,7 @@ namespace LuaFramework
             catch (Exception ex)
             {
                 this.uploadState = UpFile.UploadState.UploadFail;
-                Util.LogException(string.Format("UpFile.AliyunUpload 运行出现异常：{0}", (object)ex.Message));
+                Util.LogException(string.Format("UpFile.AliyunUpload 运行出现异常：{0}", ex.Message));
                 return false;
             }
         }
@@ -492,7 +487,7 @@ namespace LuaFramework
         {
             get
             {
-                return this.EntryLoader.GetUrl(69);
+                return this.EntryLoader.GetUrl(EntryLoader.RequestUUIDFromPlatformUrl);
             }
         }
 
@@ -503,9 +498,9 @@ namespace LuaFramework
 
         private void WarningUploadFail()
         {
-            ACTDebug.Log((object)"WarningUploadFail --->> 下载任务失败回调");
+            ACTDebug.Log("WarningUploadFail --->> 下载任务失败回调");
             if (this.curUpLoadTask == null)
-                ACTDebug.LogError((object)"curUpLoadTask = null");
+                ACTDebug.LogError("curUpLoadTask = null");
             // Failure calls the script function named in the task's table, passing that table's
             // fail parameter.
             if (this.curUpLoadTask != null)
@@ -518,7 +513,7 @@ namespace LuaFramework
         {
             // On success the script also receives the file ID used as the object name.
             if (this.curUpLoadTask != null)
-                Util.CallMethod(Convert.ToString(this.curUpLoadTask.CallBackParam["CompleteCbScript"]), Convert.ToString(this.curUpLoadTask.CallBackParam["CompleteCbFunction"]), this.curUpLoadTask.CallBackParam["CompleteCbFunctionParam"], (object)this.fileUUID);
+                Util.CallMethod(Convert.ToString(this.curUpLoadTask.CallBackParam["CompleteCbScript"]), Convert.ToString(this.curUpLoadTask.CallBackParam["CompleteCbFunction"]), this.curUpLoadTask.CallBackParam["CompleteCbFunctionParam"], this.fileUUID);
             this.uploadState = UpFile.UploadState.Ready;
         }
 
