@@ -151,7 +151,7 @@ namespace Core.Objects
                         int nIndex = Game.GetIndexByPos(row, col);
                         var item = CollectionUtil.At(Game.Items, nIndex);
 
-                        if (item.GetMarkedHor() >= 5 || item.GetMarkedVel() >= 5)
+                        if (item.GetMarkedHor() >= TG_TupleList.EXPLOSION_DIAMOND_NUM || item.GetMarkedVel() >= TG_TupleList.EXPLOSION_DIAMOND_NUM)
                         {
                             if (item.CheckMatchSpecial())
                                 bFindedCache = FindBlack(item);
@@ -168,7 +168,7 @@ namespace Core.Objects
 
                         // A tile marked 3 or more in both directions sits at the corner of an L or
                         // T shape.
-                        if (item.GetMarkedHor() >= 3 && item.GetMarkedVel() >= 3 && item.CheckMatchSpecial())
+                        if (item.GetMarkedHor() >= TG_TupleList.EXPLOSION_GOLDEN_NUM && item.GetMarkedVel() >= TG_TupleList.EXPLOSION_GOLDEN_NUM && item.CheckMatchSpecial())
                         {
                             bFindedCache = FindGold(item) || bFindedCache;
                         }
@@ -182,7 +182,7 @@ namespace Core.Objects
                         int nIndex = Game.GetIndexByPos(row, col);
                         var item = CollectionUtil.At(Game.Items, nIndex);
 
-                        if (item.GetMarkedVel() > 3 && item.CheckMatchSpecial())
+                        if (item.GetMarkedVel() > TG_TupleList.EXPLOSION_VEL_EFFECT_NUM && item.CheckMatchSpecial())
                         {
                             bFindedCache = FindVelEffect(item) || bFindedCache;
                         }
@@ -196,7 +196,7 @@ namespace Core.Objects
                         int nIndex = Game.GetIndexByPos(row, col);
                         var item = CollectionUtil.At(Game.Items, nIndex);
 
-                        if (item.GetMarkedHor() > 3 && item.CheckMatchSpecial())
+                        if (item.GetMarkedHor() > TG_TupleList.EXPLOSION_HOR_EFFECT_NUM && item.CheckMatchSpecial())
                         {
                             bFindedCache = FindHorEffect(item) || bFindedCache;
                         }
@@ -212,7 +212,7 @@ namespace Core.Objects
 
                         // A square needs runs of at least 2 both ways, and CheckBird confirms the
                         // 2x2 block at this tile.
-                        if (item.CheckMatchSpecial() && item.GetMarkedHor() >= 2 && item.GetMarkedVel() >= 2 && checkBird(item.GetItemIndex(Game.ColNum), item.GetColorType()))
+                        if (item.CheckMatchSpecial() && item.GetMarkedHor() >= TG_TupleList.EXPLOSION_BIRD_NUM && item.GetMarkedVel() >= TG_TupleList.EXPLOSION_BIRD_NUM && checkBird(item.GetItemIndex(Game.ColNum), item.GetColorType()))
                         {
                             bFindedCache = FindBirdEffect(item) || bFindedCache;
                         }
@@ -233,7 +233,7 @@ namespace Core.Objects
                         // Plain three in a column. A run starting at this tile is collected upward
                         // only, through two steps of GetTopItem. If either neighbour is missing
                         // the tile is skipped.
-                        if (item.GetMarkedVel() == 3 && item.CheckMatchSpecial())
+                        if (item.GetMarkedVel() == TG_TupleList.EXPLOSION_VEL_EXPLODE_NUM && item.CheckMatchSpecial())
                         {
                             int nTopIndex = Game.GetTopItem(id);
                             int nDoubleTopIndex = Game.GetTopItem(nTopIndex);
@@ -279,7 +279,7 @@ namespace Core.Objects
                         // Same as the vertical pass, but walking right along the row. The names
                         // nTopIndex and nDoubleTopIndex are reused here for the right-hand
                         // neighbours.
-                        if (item.GetMarkedHor() == 3 && item.CheckMatchSpecial())
+                        if (item.GetMarkedHor() == TG_TupleList.EXPLOSION_HOR_EXPLODE_NUM && item.CheckMatchSpecial())
                         {
                             int nTopIndex = Game.GetRightItem(id);
                             int nDoubleTopIndex = Game.GetRightItem(nTopIndex);
