@@ -380,7 +380,7 @@ namespace LuaFramework
 				// A path segment equal to the current object's name is treated as that object and
 				// skipped. Any other segment must be a direct child, and every child found must be
 				// active.
-				if (!temp[i].Equals(((GameObject)obj.gameObject).name))
+				if (!temp[i].Equals(obj.gameObject.name))
 				{
 					string findPath = temp[i];
 					if (obj.FindChild(findPath) == null)
@@ -388,7 +388,7 @@ namespace LuaFramework
 						return false;
 					}
 					obj = obj.FindChild(findPath).gameObject.transform;
-					if (!((GameObject)obj.gameObject).activeSelf) 
+					if (!obj.gameObject.activeSelf) 
 					{
 						Debugger.Log("界面没有打开，停止引导："+temp[i]);
 						return false;
@@ -405,7 +405,7 @@ namespace LuaFramework
 			// minus one.
 			for (int i = 0,count =  UnityEngine.Camera.main.transform.childCount;i < count -1 ;i++)
 			{
-				if(((GameObject)UnityEngine.Camera.main.transform.GetChild(i).gameObject).name == ui)
+				if(UnityEngine.Camera.main.transform.GetChild(i).gameObject.name == ui)
 				{
 					IsHave = true;
 					break;

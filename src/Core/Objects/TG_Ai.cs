@@ -66,7 +66,7 @@ namespace Core.Objects
                     {
                         // Picks from the upper half. With 5 candidates, Next(2, 5) gives index 2,
                         // 3 or 4.
-                        index = random.Next(finalDatas.Count / 2, (int)finalDatas.Count);
+                        index = random.Next(finalDatas.Count / 2, finalDatas.Count);
                         nFirstIndex = finalDatas[index].first;
                         nSecondIndex = finalDatas[index].second;
                         break;
