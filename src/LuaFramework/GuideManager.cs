@@ -383,11 +383,12 @@ namespace LuaFramework
 				if (!temp[i].Equals(obj.gameObject.name))
 				{
 					string findPath = temp[i];
-					if (obj.FindChild(findPath) == null)
+					Transform child = obj.FindChild(findPath);
+					if (child == null)
 					{
 						return false;
 					}
-					obj = obj.FindChild(findPath).gameObject.transform;
+					obj = child.gameObject.transform;
 					if (!obj.gameObject.activeSelf) 
 					{
 						Debugger.Log("界面没有打开，停止引导："+temp[i]);
