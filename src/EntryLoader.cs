@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -970,7 +971,7 @@ public class EntryLoader : Manager
         if (string.IsNullOrEmpty(textStr)) return defaultValue;
 
         float temp = defaultValue;
-        if (!float.TryParse(textStr, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out temp))
+        if (!float.TryParse(textStr, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out temp))
         {
             ACTDebug.LogError(string.Format("Parse attribute {0} failed!", key));
             return defaultValue;
@@ -1803,7 +1804,7 @@ public class EntryLoader : Manager
         string despos = AttributeString(xmlNode, "despos", string.Empty);
         // despos must be "x|y". An absent attribute gives one part, and poss[1] throws.
         var poss = despos.Split(new[] {'|'});
-        guideInfo.despos = new Vector2(float.Parse(poss[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(poss[1], System.Globalization.CultureInfo.InvariantCulture));
+        guideInfo.despos = new Vector2(float.Parse(poss[0], CultureInfo.InvariantCulture), float.Parse(poss[1], CultureInfo.InvariantCulture));
         string tempButtonPath = AttributeString(xmlNode, "buttonPath", string.Empty);
         guideInfo.buttonPath = tempButtonPath.Split(new [] {'|'});
 
