@@ -308,20 +308,22 @@ namespace LuaFramework {
             yield return www;            
 
             if (!string.IsNullOrEmpty(www.error)) {
-                // A read error or a failed bundle ends the chain with no retry. CompletePreLoading
-                // is never called, so the loading screen waits forever.
+                // A read error or a failed bundle is skipped with no retry, and the chain goes on,
+                // so CompletePreLoading is still called at its end.
+                preLoadBundle.Remove(preLoadBundle[0]);
+                StartCoroutine(_PreLoadingRes());
                 yield break;
             }
 
             AssetBundle bundle = AssetBundle.CreateFromMemoryImmediate(www.bytes);
             if (bundle == null) {
+                preLoadBundle.Remove(preLoadBundle[0]);
+                StartCoroutine(_PreLoadingRes());
                 yield break;
             }
             UnityEngine.Object ui = bundle.Load(preLoadBundle[0]);
-            // This checks the "name" property inherited from UnityEngine.Object, not
-            // preLoadBundle[0]. The skip check above is what actually prevents duplicate keys
-            // here.
-            if (!_DicBundleRes.ContainsKey(name))
+            // A synchronous load may have cached the same UI while this one was downloading.
+            if (!_DicBundleRes.ContainsKey(preLoadBundle[0]))
             {
                 _DicBundleRes.Add(preLoadBundle[0],ui);
             }
@@ -741,10 +743,11 @@ namespace LuaFramework {
         /// 加载本地文件
         /// </summary>
         public void LoadLocalStage(TG_Stage stage, string name, int index, string filePath,string customClass,string customMethod) {
-            FileStream fs = new FileStream(filePath, FileMode.Open,FileAccess.Read);
-
-            BinaryReader br = new BinaryReader(fs);
-            Byte[] byt = br.ReadBytes((int)fs.Length);
+            Byte[] byt;
+            using (FileStream fs = new FileStream(filePath, FileMode.Open,FileAccess.Read)) {
+                BinaryReader br = new BinaryReader(fs);
+                byt = br.ReadBytes((int)fs.Length);
+            }
 
 
             using (MemoryStream ms = new MemoryStream(byt, 0, byt.Length)) {

@@ -61,6 +61,31 @@ namespace Game.Tests
             TG_Stage loaded = TG_Stage.Create();
             Res.LoadLocalStage(loaded, "77", 0, file, "Record", "Done");
             AssertSameStage(stage, loaded);
+            new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+        }
+
+        [Fact]
+        public void ThePreloadSkipsABrokenBundleAndOneLoadedWhileItWaitedAndStillCallsBack()
+        {
+            string broken = Util.DataPath + Util.GetCurPlatform() + "/Broken.unity3d";
+            File.WriteAllText(broken, "not a bundle");
+            try
+            {
+                foreach (string cacheable in new[] { "Broken", "AudioConfig" })
+                {
+                    ResourceManager res = new GameObject("Preload").AddComponent<ResourceManager>();
+                    res.InitCacheableUI((LuaTable)game.Lua.CallFunction("Record.Params", cacheable)[0]);
+                    bool done = false;
+                    res.initBundle(() => done = true, progress => { });
+                    res.SyncLoadUIRes(cacheable, go => { });
+                    Assert.True(game.RunUntil(() => done), cacheable);
+                    UnityEngine.Object.Destroy(res.gameObject);
+                }
+            }
+            finally
+            {
+                File.Delete(broken);
+            }
         }
 
         [Fact]
